@@ -64,7 +64,7 @@ public class CustomTCPConnection : ClientTcpSocket
                 int size = (int)BlockBuffer<byte>.Read4Byte(buffer.TryRedaFromHeadNoChange(4));
                 // Peeks the size without consuming, so an incomplete frame stays in the buffer
                 // until more bytes arrive.
-                if (size > buffer.Index)
+                if (size + 4 > buffer.Index)
                 {
                     return;
                 }

@@ -150,7 +150,7 @@ public static class CustomUITools
     /// </summary>
     /// <param name="trans"></param>
     /// <returns></returns>
-    public static Vector2 MakeRectFitChildren(RectTransform trans)
+    public static Vector2 MakeRectFitChildren(this RectTransform trans)
     {
         // With no children the size drops to zero and the position is left as it is.
         int childCount = trans.childCount;

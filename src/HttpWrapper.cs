@@ -74,7 +74,14 @@ public class HttpWrapper
         // callbacks must copy what they need from HttpResult.
         using var request = UnityWebRequest.Post(_uri, dict);
         var downloadHandler = request.downloadHandler;
-        await request.SendWebRequest();
+        try
+        {
+            await request.SendWebRequest();
+        }
+        catch (UnityWebRequestException)
+        {
+            // 请求失败时 await 会抛出，错误由 Result 按 req.error 返回给回调
+        }
         Result(request, downloadHandler);
     }
 
@@ -82,7 +89,14 @@ public class HttpWrapper
     {
         using var request = UnityWebRequest.Get(_uri);
         var downloadHandler = request.downloadHandler;
-        await request.SendWebRequest();
+        try
+        {
+            await request.SendWebRequest();
+        }
+        catch (UnityWebRequestException)
+        {
+            // 请求失败时 await 会抛出，错误由 Result 按 req.error 返回给回调
+        }
         Result(request, downloadHandler);
     }
 

@@ -69,7 +69,7 @@ public class SVTweenObj : MonoBehaviour
     {
         // Stopping first keeps a restart from overlapping the previous tweens.
         StopTween();
-        if (scrollViewWrapperType == ScrollViewWrapperType.ListView)
+        if (scrollViewWrapperType == ScrollViewWrapperType.List)
         {
             _coroutine = StartCoroutine(StartListTweenCor(_listView));
             return;

@@ -62,8 +62,8 @@ public abstract class SingletonMono<T> : MonoBehaviour where T : SingletonMono<T
         }
         // OnSelfDestroy clears the static before destruction, so the next Instance builds a new
         // object. With deferred Destroy, the old one lives on until the end of the frame.
-        _instance.OnSelfDestroy();
         GameObject instanceGo = _instance.gameObject;
+        _instance.OnSelfDestroy();
         if (immediately)
         {
             DestroyImmediate(instanceGo);

@@ -22,13 +22,12 @@ public static class TransformExtention
     /// <returns></returns>
     private static TR BFSVisit<TP, TR>(this Transform root, Func<Transform, TP, TR> visitFunc, TP para) where TR : class
     {
+        if (root == null) return default;
         //自定义操作若符合要求，返回结果
         var res = visitFunc(root, para);
         // A non-null result from the root itself ends the search before any child is visited.
         if (res != null)
             return res;
-        // This check runs after visitFunc, so visitFunc must accept a null root.
-        if (root == null) return default;
         //自定义操作若不符合要求，root节点加入queue开始BFS
         var queue = new Queue<Transform>();
         queue.Enqueue(root);

@@ -126,6 +126,10 @@ public class UIEventListener : MonoBehaviour, IPointerEnterHandler, IPointerExit
     public virtual void OnPointerClick(PointerEventData eventData)
     {
         this.eventData = eventData;
+        if (playSound && _audioClip != null)
+        {
+            AudioSource.PlayClipAtPoint(_audioClip, Vector3.zero);
+        }
         onClick?.Invoke();
     }
 

@@ -2,8 +2,8 @@ using UnityEngine;
 using XLua;
 
 /// <summary>
-/// This is a lazily created singleton. LuaEnv can only be set inside this class, so it stays null
-/// until that happens, and callers must check for it.
+/// This singleton is created with the class. LuaEnv can only be set inside this class, so it stays null
+/// until initialize runs, and callers must check for it.
 /// </summary>
 public class luaSvrManagerNew
 {
@@ -29,12 +29,8 @@ public class luaSvrManagerNew
 
     private LuaBase luaProtoDefTbl;
 
-    public static luaSvrManagerNew Instance { get; private set; }
+    public static luaSvrManagerNew Instance { get; private set; } = new luaSvrManagerNew();
 
-    /// <summary>
-    /// This is not thread-safe, and two first calls racing each other could each create an
-    /// instance.
-    /// </summary>
     public static luaSvrManagerNew getInstance()
     {
         if (Instance == null)
@@ -56,5 +52,40 @@ public class luaSvrManagerNew
         }
         else
             Debug.LogError("no do lua Login");
+    }
+
+    /// <summary>
+    /// 创建Lua环境, require的模块("a.b"或"a/b")从资源包的Lua目录读取
+    /// </summary>
+    public void initialize()
+    {
+        LuaEnv = new LuaEnv();
+        LuaEnv.AddLoader(LoadLuaFile);
+    }
+
+    private byte[] LoadLuaFile(ref string filepath)
+    {
+        filepath = ResDefine.LuaAssetFolder + "/" + filepath.Replace('.', '/') + ".lua";
+        return ResManager.Instance.LoadLuaFileBytes(filepath);
+    }
+
+    public void CallLuaOnApplicationPause(bool pause)
+    {
+        CallLuaGlobal("OnApplicationPause", pause);
+    }
+
+    public void CallLuaOnApplicationFocus(bool focus)
+    {
+        CallLuaGlobal("OnApplicationFocus", focus);
+    }
+
+    // Only when Lua defines the global function.
+    private void CallLuaGlobal(string name, bool value)
+    {
+        if (LuaEnv == null) return;
+        LuaFunction func = LuaEnv.Global.Get<LuaFunction>(name);
+        if (func == null) return;
+        func.Call(value);
+        func.Dispose();
     }
 }

@@ -15,12 +15,12 @@ namespace XLua
         /// signature is tied to StaticLuaCallbacks_Wrap.__tryArrayGet through the assignment near
         /// the end of Init.
         /// </summary>
-        private delegate bool TryArrayGet(Type type, IntPtr L, ObjectTranslator translator, object obj, int index);
+        internal delegate bool TryArrayGet(Type type, IntPtr L, ObjectTranslator translator, object obj, int index);
         /// <summary>
         /// Shape of the fast array-write hook. array_idx and obj_idx are both plain ints, so the
         /// compiler cannot catch them being swapped at a call site or in the target method.
         /// </summary>
-        private delegate bool TryArraySet(Type type, IntPtr L, ObjectTranslator translator, object obj, int array_idx, int obj_idx);
+        internal delegate bool TryArraySet(Type type, IntPtr L, ObjectTranslator translator, object obj, int array_idx, int obj_idx);
 
         /// <summary>
         /// Builds the extension-method table and the two array accessors and returns them through
@@ -29,7 +29,7 @@ namespace XLua
         /// cache. Every out parameter is assigned on every path, as C# requires, since nothing here
         /// branches or returns early.
         /// </summary>
-        private static void Init(out Dictionary<Type, IEnumerable<System.Reflection.MethodInfo>> extensionMethodMap, out InternalGlobals_Gen.TryArrayGet genTryArrayGetPtr, out InternalGlobals_Gen.TryArraySet genTryArraySetPtr)
+        internal static void Init(out Dictionary<Type, IEnumerable<System.Reflection.MethodInfo>> extensionMethodMap, out InternalGlobals_Gen.TryArrayGet genTryArrayGetPtr, out InternalGlobals_Gen.TryArraySet genTryArraySetPtr)
         {
             // Initialisers are added in this order, this one before ObjectTranslator_Gen.Init.
             // Keep the order if either one depends on the other having already run.

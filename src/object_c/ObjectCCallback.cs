@@ -1,5 +1,3 @@
-using LiteNetLib;
-using PET.Def;
 using UnityEngine;
 using XLua;
 

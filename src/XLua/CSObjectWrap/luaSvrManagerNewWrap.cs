@@ -58,7 +58,6 @@ namespace XLua.CSObjectWrap
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                // getInstance creates the singleton on first use, unlike the Instance getter.
                 global::luaSvrManagerNew result = global::luaSvrManagerNew.getInstance();
                 translator.Push(L, result);
                 return 1;
@@ -91,7 +90,6 @@ namespace XLua.CSObjectWrap
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                // This may push nil if getInstance has not yet run.
                 translator.Push(L, global::luaSvrManagerNew.Instance);
             }
             catch (Exception e)

@@ -1,0 +1,8 @@
+/// <summary>
+/// HttpResult的结果状态
+/// </summary>
+public enum HttpResultState
+{
+    Finished,
+    Error,
+}

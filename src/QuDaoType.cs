@@ -1,0 +1,9 @@
+/// <summary>
+/// 渠道
+/// </summary>
+public enum QuDaoType
+{
+    Official,
+    DouYin,
+    KuaiShou,
+}
