@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LuaInterface;
 using UnityEngine.EventSystems;
 using network.protobuf;
 using sdk;

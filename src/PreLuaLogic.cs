@@ -67,6 +67,7 @@ public class PreLuaLogic : MonoBehaviour
         UIEventListener.Get(_tipCloseBtn).SetOnClick(() =>
         {
             Debug.Log("同意协议，直接删除自己这些东西了..");
+            PlayerPrefs.SetInt(AgreeCheck, 1);
             // StartGame begins the async start chain before the panel is hidden.
             GameStart.Instance.StartGame();
             _tipForAgreement.SetActive(false);
@@ -109,7 +110,7 @@ public class PreLuaLogic : MonoBehaviour
         _tipGo.SetActive(!string.IsNullOrEmpty(content));
         _contentLabel.text = content;
         _btn.gameObject.SetActive(!string.IsNullOrEmpty(btn));
-        _btn.GetComponentInChildren<Text>().text = btn;
+        _btn.GetComponentInChildren<Text>(true).text = btn;
         UIEventListener.Get(_btn.gameObject).SetOnClick(() =>
         {
             // callback may be null.

@@ -24,6 +24,8 @@ public class CoreNormalSingleton : SingletonNormal<CoreNormalSingleton>
 public class LifecycleProbe : MonoBehaviour
 {
     public static List<string> calls = new List<string>();
+    public Transform target;
+    public List<GameObject> items = new List<GameObject>();
     void Awake() { calls.Add("Awake"); }
     void OnEnable() { calls.Add("OnEnable"); }
     void Start() { calls.Add("Start"); }
@@ -369,6 +371,38 @@ public class CoreTests : IDisposable
         Assert.True(go == null && p == null);
         Assert.False(p);
         Assert.Null(GameObject.Find("probe"));
+    }
+
+    [Fact]
+    public void Player_InstantiateCopiesHierarchyAndRemapsInnerReferences()
+    {
+        var outside = new GameObject("outside");
+        var prefab = new GameObject("item");
+        var label = new GameObject("label", typeof(RectTransform)).AddComponent<Text>();
+        label.transform.SetParent(prefab.transform, false);
+        label.text = "hp";
+        var probe = prefab.AddComponent<LifecycleProbe>();
+        probe.target = label.transform;
+        probe.items.Add(outside);
+        probe.items.Add(label.gameObject);
+        prefab.SetActive(false);
+        LifecycleProbe.calls.Clear();
+
+        var parent = new GameObject("list").transform;
+        var copy = UnityEngine.Object.Instantiate(probe, parent);
+        Assert.Empty(LifecycleProbe.calls);
+        copy.gameObject.SetActive(true);
+
+        Assert.Equal(new[] { "Awake", "OnEnable" }, LifecycleProbe.calls);
+        Assert.Equal("item(Clone)", copy.name);
+        Assert.Same(parent, copy.transform.parent);
+        Assert.Same(copy.transform.GetChild(0), copy.target);
+        Assert.Equal("hp", copy.target.GetComponent<Text>().text);
+        Assert.Same(outside, copy.items[0]);
+        Assert.Same(copy.target.gameObject, copy.items[1]);
+        Assert.NotSame(probe.items, copy.items);
+        Assert.Same(label.transform, probe.target);
+        Assert.NotNull(GameObject.Find("list/item(Clone)/label"));
     }
 
     [Fact]

@@ -20,8 +20,9 @@ public static class StartScene
         var versionGo = Child(canvas, "Version");
         var version = versionGo.AddComponent<VersionUpdateMono>();
         Set(version, "_verionLabel", Label(versionGo, "VersionLabel", ""));
-        Set(version, "_downloadSlider", Child(versionGo, "DownloadSlider").AddComponent<Slider>());
-        Set(version, "_downloadText", Label(versionGo, "DownloadText", ""));
+        var download = Child(versionGo, "Download");
+        Set(version, "_downloadSlider", Child(download, "DownloadSlider").AddComponent<Slider>());
+        Set(version, "_downloadText", Label(download, "DownloadText", ""));
         gameStart.VersionUpdateMono = version;
 
         gameStart.loading = Child(canvas, "Loading");

@@ -128,12 +128,13 @@ namespace UnityEngine
 
         // ---------- init and frames ----------
 
-        static void EnsureInit()
+        // hostCall: a host API call (Step, RunUntil, Run, Input, Reset) whose thread becomes the main thread.
+        static void EnsureInit(bool hostCall = true)
         {
             int tid = Thread.CurrentThread.ManagedThreadId;
             if (s_Initialized)
             {
-                if (tid != s_MainThreadId)
+                if (hostCall && tid != s_MainThreadId)
                 {
                     // Another thread drives the player now (xunit runs tests on pool threads): let the init methods that record
                     // the main thread (UniTask's PlayerLoopHelper.Init is idempotent) see it.
@@ -320,7 +321,7 @@ namespace UnityEngine
 
         internal static void Register(GameObject go)
         {
-            EnsureInit();
+            EnsureInit(false);
             s_Objects.Add(go);
             s_Roots.Add(go.m_Transform);
             RefreshActive(go.m_Transform);
