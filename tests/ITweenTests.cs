@@ -135,7 +135,7 @@ public class ITweenTests : IDisposable
     {
         var r = env.DoString(@"
             local function point(x, y) local g = GameObject('p') g.transform.position = V3(x, y, 0) return g.transform end
-            local line = { point(0, 0), point(10, 0), point(20, 0) }
+            local line = { V3(0, 0, 0), V3(10, 0, 0), V3(20, 0, 0) }
             local bend = { point(0, 0), point(10, 0), point(10, 10) }
             return iTween.PathLength(line), iTween.PointOnPath(line, 0.25), iTween.PointOnPath(bend, 0.5), iTween.PathLength(bend)");
 

@@ -509,6 +509,17 @@ namespace XLua
             return t.IsValueType && !t.IsPrimitive && !t.IsEnum && t != typeof(decimal);
         }
 
+        // A Lua table fits an array when its first element fits the element type (an empty table fits any array), so
+        // overloads on Vector3[] and Transform[] tell their tables apart.
+        private bool ArrayFits(IntPtr L, int idx, Type elementType)
+        {
+            KeraLua.Lua s = LuaAPI.S(L);
+            int abs = s.AbsIndex(idx);
+            bool fits = s.RawGetInteger(abs, 1) == LuaType.Nil || Assignable(L, -1, elementType);
+            s.Pop(1);
+            return fits;
+        }
+
         public bool Assignable(IntPtr L, int idx, Type t)
         {
             if (t == typeof(object)) return true;
@@ -528,7 +539,8 @@ namespace XLua
                 case LuaType.Number: return IsNumeric(t) || t.IsEnum;
                 case LuaType.String: return t == typeof(string) || t == typeof(byte[]) || t.IsEnum;
                 case LuaType.Table:
-                    return t.IsAssignableFrom(typeof(LuaTable)) || t.IsArray || IsStruct(t) ||
+                    if (t.IsArray) return ArrayFits(L, idx, t.GetElementType());
+                    return t.IsAssignableFrom(typeof(LuaTable)) || IsStruct(t) ||
                            (!t.IsAbstract && !t.IsInterface && (typeof(IDictionary).IsAssignableFrom(t) || typeof(IList).IsAssignableFrom(t)));
                 case LuaType.Function:
                     return t.IsAssignableFrom(typeof(LuaFunction)) || (typeof(Delegate).IsAssignableFrom(t) && t != typeof(Delegate) && t != typeof(MulticastDelegate));
