@@ -85,6 +85,10 @@ public class StartTests : IDisposable
         Assert.Equal(60, Application.targetFrameRate);
         Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
         Assert.Contains(_log, l => l.Contains("Lua登录逻辑开始"));
+        var button = new GameObject("Button");
+        UIEventListener.Get(button).playSound = true;
+        Player.Input("click Button");
+        Assert.Contains(_log, l => l.StartsWith("AudioSource.PlayClipAtPoint: "));
 
         // Pause and focus reach Lua through GameStart.
         var lua = luaSvrManagerNew.Instance.LuaEnv;
@@ -128,6 +132,9 @@ public class StartTests : IDisposable
         Assert.StartsWith("用户协议", TextAt("Canvas/PreLua/User/Panel/Content/Label1"));
         Player.Input("click Canvas/PreLua/User/Panel/Content/Label2/link0");
         Assert.Contains("Application.OpenURL: https://opendocs.alipay.com/open/54/01g6qm", _log);
+
+        Player.Input("click Canvas/PreLua/Agreement/Quit");
+        Assert.Contains(_log, l => l.Contains("关闭socket"));
     }
 
     [Fact]
