@@ -1,4 +1,4 @@
-// Unity stand-in: Debug, Time, Application (settings from the environment, see the player API brief), device and screen settings.
+// Unity stand-in: Debug, Time, Application (settings from the environment, see README), device and screen settings.
 using System;
 using System.IO;
 

@@ -1,5 +1,5 @@
 // Unity stand-in: the player. Runs frames (posts, Start, PlayerLoop systems with Update/LateUpdate, coroutines, Invoke timers,
-// deferred Destroy), the object lifecycle, and the host input lines (click/pause/focus/dump/quit). See the player API brief.
+// deferred Destroy), the object lifecycle, and the host input lines (click/pause/focus/dump/quit). See README.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
