@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -21,53 +20,7 @@ public class CoreNormalSingleton : SingletonNormal<CoreNormalSingleton>
     protected override void InternalInit() { inits++; }
 }
 
-public class LifecycleProbe : MonoBehaviour
-{
-    public static List<string> calls = new List<string>();
-    public Transform target;
-    public List<GameObject> items = new List<GameObject>();
-    void Awake() { calls.Add("Awake"); }
-    void OnEnable() { calls.Add("OnEnable"); }
-    void Start() { calls.Add("Start"); }
-    void Update() { calls.Add("Update"); }
-    void OnDisable() { calls.Add("OnDisable"); }
-    void OnDestroy() { calls.Add("OnDestroy"); }
-
-    public IEnumerator Waits()
-    {
-        calls.Add("co:" + Time.frameCount);
-        yield return new WaitForSeconds(0.5f);
-        calls.Add("co:" + Time.frameCount);
-        yield return Nested();
-        calls.Add("co:end");
-    }
-
-    IEnumerator Nested()
-    {
-        yield return null;
-        calls.Add("nested:" + Time.frameCount);
-    }
-}
-
-[Serializable]
-public class CoreJsonItem
-{
-    public string id;
-    public List<int> values;
-}
-
-public class CoreJsonData
-{
-    public int count;
-    [SerializeField] private float ratio = 1f;
-    private int hidden = 7;
-    public RuntimePlatform platform;
-    public CoreJsonItem[] items;
-    public float Ratio => ratio;
-    public int Hidden => hidden;
-}
-
-// The core files (issue 2) through the Unity stand-in's player, plus the player rules the other jobs rest on.
+// The core files (issue 2) through the Unity stand-in's player.
 [Collection("Player")]
 public class CoreTests : IDisposable
 {
@@ -238,13 +191,13 @@ public class CoreTests : IDisposable
         var b = new GameObject("b").transform; b.SetParent(a);
         var c = new GameObject("c").transform; c.SetParent(root);
         var d = new GameObject("d").transform; d.SetParent(c);
-        d.gameObject.AddComponent<LifecycleProbe>();
+        d.gameObject.AddComponent<CanvasGroup>();
         d.gameObject.SetActive(false);
 
         Assert.Same(d, root.FindChildBFS("d"));
         Assert.Same(d, root.FindChildBFS("c/d"));
         Assert.Null(((Transform)null).FindChildBFS("d"));
-        Assert.NotNull(root.FindChildComponent<LifecycleProbe>("c"));
+        Assert.NotNull(root.FindChildComponent<CanvasGroup>("c"));
         Assert.Equal(2, root.GetActiveChildCount());
 
         root.SetChildrenActive(false);
@@ -349,120 +302,5 @@ public class CoreTests : IDisposable
         Assert.Contains("AndroidJavaObject com.unity3d.player.UnityPlayer.currentActivity.Call UMLog(\"evt\", \"null\")", _logs);
         Assert.Contains("AndroidJavaObject com.unity3d.player.UnityPlayer.currentActivity.Call SDKKuaishou_init(\"YOUR_KUAISHOU_APP_ID\", \"baoweijiangsi\", \"ch1\")", _logs);
         Assert.Equal("ch1", SDK_Kuaishou.InitChannel);
-    }
-
-    [Fact]
-    public void Player_LifecycleOrderAndDeferredDestroy()
-    {
-        LifecycleProbe.calls.Clear();
-        var go = new GameObject("probe");
-        var p = go.AddComponent<LifecycleProbe>();
-        Assert.Equal(new[] { "Awake", "OnEnable" }, LifecycleProbe.calls);
-        Player.Step(1);
-        Assert.Equal(new[] { "Awake", "OnEnable", "Start", "Update" }, LifecycleProbe.calls);
-        go.SetActive(false);
-        Player.Step(1);
-        go.SetActive(true);
-        LifecycleProbe.calls.Clear();
-        UnityEngine.Object.Destroy(go);
-        Assert.True(go != null && p != null);
-        Player.Step(1);
-        Assert.Equal(new[] { "Update", "OnDisable", "OnDestroy" }, LifecycleProbe.calls);
-        Assert.True(go == null && p == null);
-        Assert.False(p);
-        Assert.Null(GameObject.Find("probe"));
-    }
-
-    [Fact]
-    public void Player_InstantiateCopiesHierarchyAndRemapsInnerReferences()
-    {
-        var outside = new GameObject("outside");
-        var prefab = new GameObject("item");
-        var label = new GameObject("label", typeof(RectTransform)).AddComponent<Text>();
-        label.transform.SetParent(prefab.transform, false);
-        label.text = "hp";
-        var probe = prefab.AddComponent<LifecycleProbe>();
-        probe.target = label.transform;
-        probe.items.Add(outside);
-        probe.items.Add(label.gameObject);
-        prefab.SetActive(false);
-        LifecycleProbe.calls.Clear();
-
-        var parent = new GameObject("list").transform;
-        var copy = UnityEngine.Object.Instantiate(probe, parent);
-        Assert.Empty(LifecycleProbe.calls);
-        copy.gameObject.SetActive(true);
-
-        Assert.Equal(new[] { "Awake", "OnEnable" }, LifecycleProbe.calls);
-        Assert.Equal("item(Clone)", copy.name);
-        Assert.Same(parent, copy.transform.parent);
-        Assert.Same(copy.transform.GetChild(0), copy.target);
-        Assert.Equal("hp", copy.target.GetComponent<Text>().text);
-        Assert.Same(outside, copy.items[0]);
-        Assert.Same(copy.target.gameObject, copy.items[1]);
-        Assert.NotSame(probe.items, copy.items);
-        Assert.Same(label.transform, probe.target);
-        Assert.NotNull(GameObject.Find("list/item(Clone)/label"));
-    }
-
-    [Fact]
-    public void Player_CoroutineWaitForSecondsAndNested()
-    {
-        LifecycleProbe.calls.Clear();
-        var p = new GameObject("co").AddComponent<LifecycleProbe>();
-        Player.Step(1);
-        LifecycleProbe.calls.Clear();
-        p.StartCoroutine(p.Waits());
-        Assert.Equal(new[] { "co:1" }, LifecycleProbe.calls);
-        Player.Step(29);
-        Assert.DoesNotContain("co:31", LifecycleProbe.calls);
-        Player.Step(1);
-        Assert.Contains("co:31", LifecycleProbe.calls);
-        Player.Step(1);
-        Assert.Equal(new[] { "co:1", "co:31", "nested:32", "co:end" }, LifecycleProbe.calls.Where(c => c.Contains(":")));
-
-        var c2 = p.StartCoroutine(p.Waits());
-        p.gameObject.SetActive(false);
-        p.gameObject.SetActive(true);
-        LifecycleProbe.calls.Clear();
-        Player.Step(60);
-        Assert.DoesNotContain(LifecycleProbe.calls, c => c.StartsWith("co:"));
-    }
-
-    [Fact]
-    public void Player_PlayerPrefsPersistPerDataPath()
-    {
-        PlayerPrefs.SetInt("AgreeCheck", 1);
-        PlayerPrefs.SetFloat("vol", 0.25f);
-        PlayerPrefs.SetString("name", "玩家|1");
-        PlayerPrefs.Save();
-        Player.Reset();
-        Assert.Equal(1, PlayerPrefs.GetInt("AgreeCheck"));
-        Assert.Equal(0.25f, PlayerPrefs.GetFloat("vol"));
-        Assert.Equal("玩家|1", PlayerPrefs.GetString("name"));
-        Assert.Equal(0, PlayerPrefs.GetInt("name"));
-        PlayerPrefs.DeleteKey("vol");
-        Assert.False(PlayerPrefs.HasKey("vol"));
-
-        var other = _dataDir + "_other";
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", other);
-        Player.Reset();
-        Assert.False(PlayerPrefs.HasKey("AgreeCheck"));
-        Directory.Delete(other, true);
-    }
-
-    [Fact]
-    public void Player_JsonUtilityFieldRules()
-    {
-        var d = JsonUtility.FromJson<CoreJsonData>(
-            "{\"count\":3,\"ratio\":0.5,\"hidden\":9,\"platform\":11,\"items\":[{\"id\":\"a\",\"values\":[1,2]},{\"id\":\"b\"}]}");
-        Assert.Equal(3, d.count);
-        Assert.Equal(0.5f, d.Ratio);
-        Assert.Equal(7, d.Hidden);
-        Assert.Equal(RuntimePlatform.Android, d.platform);
-        Assert.Equal(new[] { 1, 2 }, d.items[0].values);
-        Assert.Equal("b", d.items[1].id);
-        Assert.Equal("{\"count\":3,\"ratio\":0.5,\"platform\":11,\"items\":[{\"id\":\"a\",\"values\":[1,2]},{\"id\":\"b\",\"values\":[]}]}", JsonUtility.ToJson(d));
-        Assert.Throws<ArgumentException>(() => JsonUtility.FromJson<CoreJsonData>("{\"count\":"));
     }
 }

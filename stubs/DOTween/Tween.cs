@@ -18,9 +18,9 @@ namespace DG.Tweening
     public enum LoopType { Restart, Yoyo }
 
     [Flags]
-    public enum AxisConstraint { None = 0, X = 2, Y = 4, Z = 8, W = 16 }
+    public enum AxisConstraint { None = 0, X = 2, Y = 4 }
 
-    public enum ScrambleMode { None, All, Uppercase, Lowercase, Numerals, Custom }
+    public enum ScrambleMode { None }
 
     public delegate void TweenCallback();
 
@@ -39,10 +39,6 @@ namespace DG.Tweening
         internal Ease easeType = Ease.OutQuad;
         internal bool isPlaying = true, isBackwards, started, active = true, isComplete;
         internal TweenCallback onUpdate, onComplete;
-
-        public bool IsActive() => active;
-        public bool IsPlaying() => active && isPlaying;
-        public bool IsComplete() => isComplete;
 
         protected abstract void Startup();
         protected abstract void Apply(float easedT);
@@ -308,7 +304,7 @@ namespace DG.Tweening.Plugins.Options
     public struct PathOptions
     {
         public AxisConstraint lockPositionAxis, lockRotationAxis;
-        public bool stableZRotation, useLocalPosition, isClosedPath;
+        public bool stableZRotation, isClosedPath;
         public Vector3? lookAtPosition, forward, up;
         public Transform lookAtTransform;
         public float lookAhead;
@@ -319,6 +315,5 @@ namespace DG.Tweening.Plugins.Core.PathCore
 {
     public class Path
     {
-        public Vector3[] wps;
     }
 }

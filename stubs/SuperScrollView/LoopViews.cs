@@ -41,7 +41,6 @@ namespace SuperScrollView
         bool mInited;
 
         public List<ItemPrefabConfData> ItemPrefabDataList => mItemPrefabDataList;
-        public int ItemTotalCount => mItemTotalCount;
         public int ShownItemCount => mShown.Count;
         protected RectTransform Content => mScrollRect.content;
         protected Rect Viewport => (mScrollRect.viewport != null ? mScrollRect.viewport : (RectTransform)transform).rect;

@@ -12,23 +12,17 @@ namespace UnityEngine
         LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
     }
 
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+    public enum NetworkReachability { ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
 
     public static partial class Debug
     {
         static readonly object s_Lock = new object();
 
         public static void Log(object message) => Write(LogType.Log, message);
-        public static void Log(object message, Object context) => Write(LogType.Log, message);
         public static void LogWarning(object message) => Write(LogType.Warning, message);
-        public static void LogWarning(object message, Object context) => Write(LogType.Warning, message);
         public static void LogError(object message) => Write(LogType.Error, message);
-        public static void LogError(object message, Object context) => Write(LogType.Error, message);
         public static void LogAssertion(object message) => Write(LogType.Assert, message);
         public static void LogException(Exception exception) => Write(LogType.Exception, exception, exception?.StackTrace);
-        public static void LogException(Exception exception, Object context) => LogException(exception);
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message); }
 
         static void Write(LogType type, object message, string stackTrace = "")
         {
@@ -119,11 +113,7 @@ namespace UnityEngine
         public static string dataPath { get { EnsureState(); return s_DataPath; } }
         public static string streamingAssetsPath => dataPath + "/StreamingAssets";
         public static RuntimePlatform platform { get { EnsureState(); return s_Platform; } }
-        public static bool isPlaying => true;
         public static int targetFrameRate { get; set; } = -1;
-        public static string version => "1.0.0";
-        public static string identifier => "com.DefaultCompany.Game";
-        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
 
         public static void OpenURL(string url) => Debug.Log("Application.OpenURL: " + url);
 
@@ -157,13 +147,11 @@ namespace UnityEngine
     {
         internal Type m_Type0, m_Type1, m_Type2;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
     }
     [AttributeUsage(AttributeTargets.Class)] public sealed partial class DisallowMultipleComponent : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed partial class ExecuteAlways : Attribute { }
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed partial class CreateAssetMenuAttribute : Attribute { public string menuName { get; set; } public string fileName { get; set; } public int order { get; set; } }
+    public sealed partial class CreateAssetMenuAttribute : Attribute { public string menuName { get; set; } public string fileName { get; set; } }
 }
 
 namespace UnityEngine.Serialization

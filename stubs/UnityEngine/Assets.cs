@@ -46,6 +46,5 @@ namespace UnityEngine
         }
         static int BE32(byte[] d, int o) => (d[o] << 24) | (d[o + 1] << 16) | (d[o + 2] << 8) | d[o + 3];
         public void Apply() { }
-        public void Apply(bool updateMipmaps) { }
     }
 }

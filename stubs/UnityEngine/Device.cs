@@ -17,8 +17,6 @@ namespace UnityEngine
 
     public static partial class Screen
     {
-        public static int width { get; set; } = 1080;
-        public static int height { get; set; } = 1920;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
     }
 
@@ -51,17 +49,12 @@ namespace UnityEngine
     public sealed partial class CrashReport
     {
         public static CrashReport[] reports => new CrashReport[0];
-        public DateTime time { get; private set; }
         public string text { get; private set; }
-        public void Remove() { }
-        public static void RemoveAll() { }
     }
 
     public partial class AndroidJavaObject : IDisposable
     {
         internal readonly string m_Name;
-
-        public AndroidJavaObject(string className, params object[] args) : this(className, args, "new") { }
         internal AndroidJavaObject(string name, object[] args, string how)
         {
             if (Application.platform != RuntimePlatform.Android)
@@ -82,12 +75,8 @@ namespace UnityEngine
 
         public void Call(string methodName, params object[] args) => Log(m_Name + ".Call", methodName, args);
         public T Call<T>(string methodName, params object[] args) { Log(m_Name + ".Call", methodName, args); return Result<T>(methodName); }
-        public void CallStatic(string methodName, params object[] args) => Log(m_Name + ".CallStatic", methodName, args);
         public T CallStatic<T>(string methodName, params object[] args) { Log(m_Name + ".CallStatic", methodName, args); return Result<T>(methodName); }
-        public T Get<T>(string fieldName) { Log(m_Name + ".Get", fieldName, null); return Result<T>(fieldName); }
-        public void Set<T>(string fieldName, T val) => Log(m_Name + ".Set", fieldName, new object[] { val });
         public T GetStatic<T>(string fieldName) { Log(m_Name + ".GetStatic", fieldName, null); return Result<T>(fieldName); }
-        public void SetStatic<T>(string fieldName, T val) => Log(m_Name + ".SetStatic", fieldName, new object[] { val });
         public void Dispose() { }
     }
 
@@ -98,8 +87,6 @@ namespace UnityEngine
 
     public sealed partial class AudioClip : Object
     {
-        public float length { get; internal set; }
-        public int channels { get; internal set; } = 1;
     }
 
     public partial class AudioSource : Behaviour
@@ -107,10 +94,7 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
-        public bool loop { get; set; }
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; if (clip != null) Debug.Log("AudioSource.Play: " + clip.name); }
-        public void Stop() => isPlaying = false;
         public void PlayOneShot(AudioClip c) { if (c != null) Debug.Log("AudioSource.PlayOneShot: " + c.name); }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => PlayClipAtPoint(clip, position, 1f);
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) =>
@@ -131,34 +115,10 @@ namespace UnityEngine
             { "magenta", new Color32(255, 0, 255, 255) },
         };
 
-        public static bool TryParseHtmlString(string htmlString, out Color color)
-        {
-            color = new Color(1, 1, 1, 1);
-            if (string.IsNullOrEmpty(htmlString)) return false;
-            if (htmlString[0] != '#')
-            {
-                if (!s_Names.TryGetValue(htmlString, out var named)) return false;
-                color = named;
-                return true;
-            }
-            var hex = htmlString.Substring(1);
-            if (hex.Length == 3 || hex.Length == 4) hex = string.Concat(hex.Select(c => new string(c, 2)));
-            if ((hex.Length != 6 && hex.Length != 8) || !uint.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var v)) return false;
-            if (hex.Length == 6) v = (v << 8) | 0xFF;
-            color = new Color32((byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
-            return true;
-        }
-
         public static string ToHtmlStringRGB(Color color)
         {
             Color32 c = color;
             return c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2");
-        }
-
-        public static string ToHtmlStringRGBA(Color color)
-        {
-            Color32 c = color;
-            return c.r.ToString("X2") + c.g.ToString("X2") + c.b.ToString("X2") + c.a.ToString("X2");
         }
     }
 }

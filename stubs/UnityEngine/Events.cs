@@ -12,7 +12,6 @@ namespace UnityEngine.Events
     public abstract partial class UnityEventBase
     {
         [NonSerialized] internal readonly List<Delegate> m_Calls = new List<Delegate>();
-        public void RemoveAllListeners() => m_Calls.Clear();
         protected void AddCall(Delegate d) { if (d != null) m_Calls.Add(d); }
         protected void RemoveCall(Delegate d) => m_Calls.Remove(d);
         protected void InvokeCalls(params object[] args)
@@ -29,24 +28,13 @@ namespace UnityEngine.Events
     public partial class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) => AddCall(call);
-        public void RemoveListener(UnityAction call) => RemoveCall(call);
         public void Invoke() => InvokeCalls();
     }
 
     [Serializable]
     public partial class UnityEvent<T0> : UnityEventBase
     {
-        public void AddListener(UnityAction<T0> call) => AddCall(call);
-        public void RemoveListener(UnityAction<T0> call) => RemoveCall(call);
         public void Invoke(T0 arg0) => InvokeCalls(arg0);
-    }
-
-    [Serializable]
-    public partial class UnityEvent<T0, T1> : UnityEventBase
-    {
-        public void AddListener(UnityAction<T0, T1> call) => AddCall(call);
-        public void RemoveListener(UnityAction<T0, T1> call) => RemoveCall(call);
-        public void Invoke(T0 arg0, T1 arg1) => InvokeCalls(arg0, arg1);
     }
 }
 
@@ -73,12 +61,11 @@ namespace UnityEngine.EventSystems
         public BaseEventData(EventSystem eventSystem) { currentInputModule = eventSystem; }
         public EventSystem currentInputModule { get; }
         public bool used { get; private set; }
-        public void Use() => used = true;
     }
 
     public partial class PointerEventData : BaseEventData
     {
-        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
+        public enum InputButton { Left = 0 }
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
         public GameObject pointerPress { get; set; }
         public GameObject rawPointerPress { get; set; }

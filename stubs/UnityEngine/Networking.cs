@@ -26,7 +26,6 @@ namespace UnityEngine.Networking
         volatile bool m_Aborted;
 
         public string url { get; set; }
-        public Uri uri { get => new Uri(url); set => url = value.AbsoluteUri; }
         public string method { get; set; } = kHttpVerbGET;
         public int timeout { get; set; }
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
@@ -37,39 +36,23 @@ namespace UnityEngine.Networking
         public Result result { get; private set; } = Result.InProgress;
         public string error { get; private set; }
         public long responseCode { get; private set; }
-        public bool isNetworkError => result == Result.ConnectionError;
-        public bool isHttpError => result == Result.ProtocolError;
-        public float downloadProgress => isDone ? 1f : 0f;
         public ulong downloadedBytes { get; private set; }
         public ulong uploadedBytes { get; private set; }
 
         public UnityWebRequest() { }
         public UnityWebRequest(string url) { this.url = url; }
-        public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
         public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
         {
             this.url = url; this.method = method; this.downloadHandler = downloadHandler; this.uploadHandler = uploadHandler;
         }
-        public UnityWebRequest(Uri uri) : this(uri.AbsoluteUri) { }
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
         public static UnityWebRequest Get(Uri uri) => Get(uri.AbsoluteUri);
-
-        // As in Unity 2021: the string body is URL-encoded and sent as a form.
-        public static UnityWebRequest Post(string uri, string postData) =>
-            FormPost(uri, Encoding.UTF8.GetBytes(EscapeURL(postData ?? "")));
 
         public static UnityWebRequest Post(string uri, Dictionary<string, string> formFields) =>
             FormPost(uri, Encoding.UTF8.GetBytes(string.Join("&", formFields.Select(kv => EscapeURL(kv.Key) + "=" + EscapeURL(kv.Value ?? "")))));
 
         public static UnityWebRequest Post(Uri uri, Dictionary<string, string> formFields) => Post(uri.AbsoluteUri, formFields);
-
-        public static UnityWebRequest Post(string uri, WWWForm formData)
-        {
-            var r = new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(formData.data));
-            foreach (var h in formData.headers) r.SetRequestHeader(h.Key, h.Value);
-            return r;
-        }
 
         static UnityWebRequest FormPost(string uri, byte[] body)
         {
@@ -82,7 +65,6 @@ namespace UnityEngine.Networking
 
         public void SetRequestHeader(string name, string value) => m_RequestHeaders[name] = value;
         public Dictionary<string, string> GetResponseHeaders() => m_ResponseHeaders;
-        public string GetResponseHeader(string name) => m_ResponseHeaders != null && m_ResponseHeaders.TryGetValue(name, out var v) ? v : null;
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
@@ -216,7 +198,6 @@ namespace UnityEngine.Networking
         public bool isDone { get; private set; }
         public byte[] data => GetData();
         public string text => GetText();
-        public string error { get; protected set; }
         protected virtual byte[] GetData() => m_Data;
         protected virtual string GetText() => m_Data == null ? null : Encoding.UTF8.GetString(m_Data);
         internal virtual void ReceiveData(byte[] body) { m_Data = body; isDone = true; }
@@ -225,7 +206,6 @@ namespace UnityEngine.Networking
 
     public sealed partial class DownloadHandlerBuffer : DownloadHandler
     {
-        public static string GetContent(UnityWebRequest www) => www.downloadHandler?.text;
     }
 
     public sealed partial class DownloadHandlerTexture : DownloadHandler
@@ -240,12 +220,10 @@ namespace UnityEngine.Networking
             m_Texture = new Texture2D(2, 2);
             if (!m_Texture.LoadImage(body)) throw new FormatException("Failed to decode texture");
         }
-        public static Texture2D GetContent(UnityWebRequest www) => (www.downloadHandler as DownloadHandlerTexture)?.texture;
     }
 
     public static partial class UnityWebRequestTexture
     {
-        public static UnityWebRequest GetTexture(string uri) => GetTexture(uri, false);
         public static UnityWebRequest GetTexture(Uri uri) => GetTexture(uri.AbsoluteUri, false);
         public static UnityWebRequest GetTexture(string uri, bool nonReadable) =>
             new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(!nonReadable), null);
@@ -262,12 +240,6 @@ namespace UnityEngine.Networking
     {
         public UploadHandlerRaw(byte[] data) { this.data = data; }
     }
-
-    public abstract partial class CertificateHandler : IDisposable
-    {
-        protected virtual bool ValidateCertificate(byte[] certificateData) => true;
-        public virtual void Dispose() { }
-    }
 }
 
 namespace UnityEngine
@@ -276,7 +248,6 @@ namespace UnityEngine
     {
         readonly List<KeyValuePair<string, string>> m_Fields = new List<KeyValuePair<string, string>>();
         public void AddField(string fieldName, string value) => m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
         public Dictionary<string, string> headers => new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
         public byte[] data => Encoding.UTF8.GetBytes(string.Join("&", m_Fields.Select(kv =>
             Networking.UnityWebRequest.EscapeURL(kv.Key) + "=" + Networking.UnityWebRequest.EscapeURL(kv.Value))));

@@ -15,22 +15,14 @@ namespace UnityEngine
     {
         readonly Dictionary<string, object> m_Props = new Dictionary<string, object>();
         public Material(Shader shader) { this.shader = shader; name = ""; }
-        public Material(Material source)
-        {
-            shader = source.shader; name = source.name;
-            foreach (var kv in source.m_Props) m_Props[kv.Key] = kv.Value;
-        }
         public Shader shader { get; set; }
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
-        public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
 
         T Get<T>(string n, T d) => m_Props.TryGetValue(n, out var v) && v is T t ? t : d;
         public Color GetColor(string n) => Get(n, Color.white);
         public void SetColor(string n, Color v) => m_Props[n] = v;
         public float GetFloat(string n) => Get(n, 0f);
         public void SetFloat(string n, float v) => m_Props[n] = v;
-        public int GetInt(string n) => Get(n, 0);
-        public void SetInt(string n, int v) => m_Props[n] = v;
         public Vector4 GetVector(string n) => Get(n, Vector4.zero);
         public void SetVector(string n, Vector4 v) => m_Props[n] = v;
         public Texture GetTexture(string n) => Get<Texture>(n, null);
@@ -44,7 +36,6 @@ namespace UnityEngine
         public Rect rect { get; private set; }
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
-        public Bounds bounds => new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f));
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f);
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) =>
@@ -54,15 +45,6 @@ namespace UnityEngine
 
     public partial class Camera : Behaviour
     {
-        public static Camera main
-        {
-            get
-            {
-                foreach (var go in Player.AllGameObjects())
-                    if (go.activeInHierarchy && go.CompareTag("MainCamera") && go.GetComponent<Camera>() is Camera c && c.enabled) return c;
-                return null;
-            }
-        }
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
         public Color backgroundColor { get; set; }
@@ -76,8 +58,6 @@ namespace UnityEngine
 
     public partial class Renderer : Component
     {
-        public bool enabled { get; set; } = true;
-        public Material material { get; set; }
     }
 
     public partial class LineRenderer : Renderer { }
@@ -93,7 +73,6 @@ namespace UnityEngine
     {
         public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;
-        public bool blocksRaycasts { get; set; } = true;
         public bool ignoreParentGroups { get; set; }
     }
 

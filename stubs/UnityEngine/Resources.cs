@@ -19,15 +19,12 @@ namespace UnityEngine
         public TextAsset(string text) { m_Bytes = Encoding.UTF8.GetBytes(text ?? ""); name = ""; }
         internal TextAsset(byte[] bytes) { m_Bytes = bytes; name = ""; }
         public string text => Encoding.UTF8.GetString(m_Bytes);
-        public byte[] bytes => m_Bytes;
         public override string ToString() => text;
     }
 
     public static partial class Resources
     {
         static readonly Dictionary<(string, Type), Object> s_Cache = new Dictionary<(string, Type), Object>();
-
-        public static Object Load(string path) => Load(path, typeof(Object));
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
 
         public static Object Load(string path, Type systemTypeInstance)
@@ -40,8 +37,6 @@ namespace UnityEngine
                 return o;
             }
         }
-
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
         public static ResourceRequest LoadAsync(string path, Type type)
         {
             var r = new ResourceRequest { m_Asset = Load(path, type) };

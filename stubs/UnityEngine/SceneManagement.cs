@@ -8,11 +8,5 @@ namespace UnityEngine.SceneManagement
 
     public partial struct Scene
     {
-        public string name => "Main";
-    }
-
-    public static partial class SceneManager
-    {
-        public static Scene GetActiveScene() => new Scene();
     }
 }

@@ -49,15 +49,12 @@ namespace UnityEngine
         }
 
         List<Transform> Siblings => m_Parent != null ? m_Parent.m_Children : Player.s_Roots;
-        public int GetSiblingIndex() => Siblings.IndexOf(this);
         public void SetSiblingIndex(int index)
         {
             var s = Siblings;
             s.Remove(this);
             s.Insert(Mathf.Clamp(index, 0, s.Count), this);
         }
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
 
         public Transform Find(string n)
         {
@@ -99,10 +96,6 @@ namespace UnityEngine
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 lossyScale => m_Parent != null ? Vector3.Scale(m_Parent.lossyScale, m_LocalScale) : m_LocalScale;
 
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
-        public Vector3 forward => rotation * Vector3.forward;
-
         public Matrix4x4 localToWorldMatrix
         {
             get
@@ -114,10 +107,7 @@ namespace UnityEngine
         public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
 
         public Vector3 TransformPoint(Vector3 p) => localToWorldMatrix.MultiplyPoint3x4(p);
-        public Vector3 TransformPoint(float x, float y, float z) => TransformPoint(new Vector3(x, y, z));
         public Vector3 InverseTransformPoint(Vector3 p) => worldToLocalMatrix.MultiplyPoint3x4(p);
-        public Vector3 InverseTransformPoint(float x, float y, float z) => InverseTransformPoint(new Vector3(x, y, z));
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
 
     }
 
@@ -176,27 +166,6 @@ namespace UnityEngine
         {
             m_AnchoredPosition = new Vector2(v.x, v.y) - AnchorReference;
             m_LocalPosition = v;
-        }
-
-        public Vector2 offsetMin
-        {
-            get => m_AnchoredPosition - Vector2.Scale(m_SizeDelta, m_Pivot);
-            set
-            {
-                var offset = value - offsetMin;
-                m_SizeDelta -= offset;
-                m_AnchoredPosition += Vector2.Scale(offset, Vector2.one - m_Pivot);
-            }
-        }
-        public Vector2 offsetMax
-        {
-            get => m_AnchoredPosition + Vector2.Scale(m_SizeDelta, Vector2.one - m_Pivot);
-            set
-            {
-                var offset = value - offsetMax;
-                m_SizeDelta += offset;
-                m_AnchoredPosition += Vector2.Scale(offset, m_Pivot);
-            }
         }
 
         public void SetSizeWithCurrentAnchors(Axis axis, float size)

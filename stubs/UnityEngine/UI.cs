@@ -7,15 +7,11 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
-    public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
-    public enum HorizontalWrapMode { Wrap = 0, Overflow = 1 }
-    public enum VerticalWrapMode { Truncate = 0, Overflow = 1 }
+    public enum HorizontalWrapMode { Wrap = 0 }
 
     public sealed partial class Font : Object
     {
         public Font() { name = ""; }
-        public Font(string name) { this.name = name; }
     }
 
     [Serializable]
@@ -23,9 +19,6 @@ namespace UnityEngine
     {
         public int left, right, top, bottom;
         public RectOffset() { }
-        public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
-        public int horizontal => left + right;
-        public int vertical => top + bottom;
     }
 }
 
@@ -43,58 +36,27 @@ namespace UnityEngine.UI
         public static Material defaultGraphicMaterial => s_DefaultMaterial ?? (s_DefaultMaterial = new Material(Shader.Find("UI/Default")) { name = "Default UI Material" });
         public virtual Material defaultMaterial => defaultGraphicMaterial;
         public virtual Material material { get => m_Material != null ? m_Material : defaultMaterial; set => m_Material = value; }
-        public virtual Material materialForRendering => material;
-        public virtual Texture mainTexture => null;
-        public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => transform as RectTransform;
-        public Canvas canvas => GetComponentInParent<Canvas>();
-        public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
         public virtual void SetLayoutDirty() { }
         public virtual void SetVerticesDirty() { }
         public virtual void SetMaterialDirty() { }
-        public virtual void SetNativeSize() { }
-        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { var c = color; c.a = alpha; color = c; }
-        public void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) => color = targetColor;
     }
 
     public abstract partial class MaskableGraphic : Graphic
     {
-        public bool maskable { get; set; } = true;
     }
 
     public partial class Image : MaskableGraphic
     {
-        public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
-        public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
+        public enum FillMethod { Radial360 = 4 }
 
         [SerializeField] Sprite m_Sprite;
         [SerializeField] float m_FillAmount = 1f;
 
         public Sprite sprite { get => m_Sprite; set => m_Sprite = value; }
-        public Sprite overrideSprite { get => m_Sprite; set => m_Sprite = value; }
-        public Type type { get; set; }
-        public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
-        public int fillOrigin { get; set; }
-        public bool fillClockwise { get; set; } = true;
-        public bool fillCenter { get; set; } = true;
-        public bool preserveAspect { get; set; }
         public float alphaHitTestMinimumThreshold { get; set; }
         public float fillAmount { get => m_FillAmount; set => m_FillAmount = Mathf.Clamp01(value); }
-        public override Texture mainTexture => m_Sprite != null ? m_Sprite.texture : null;
-        public override void SetNativeSize()
-        {
-            if (m_Sprite == null || rectTransform == null) return;
-            var rt = rectTransform;
-            rt.anchorMax = rt.anchorMin;
-            rt.sizeDelta = new Vector2(m_Sprite.rect.width, m_Sprite.rect.height);
-        }
         internal override string DumpInfo() => "[Image " + (m_Sprite != null ? m_Sprite.name : "none") + "]";
-    }
-
-    public partial class RawImage : MaskableGraphic
-    {
-        public Texture texture { get; set; }
-        public override Texture mainTexture => texture;
     }
 
     public partial class Text : MaskableGraphic
@@ -103,16 +65,10 @@ namespace UnityEngine.UI
         [SerializeField] int m_FontSize = 14;
 
         public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
-        public Font font { get; set; }
         public int fontSize { get => m_FontSize; set => m_FontSize = value; }
-        public FontStyle fontStyle { get; set; }
-        public TextAnchor alignment { get; set; }
         public bool supportRichText { get; set; } = true;
-        public bool resizeTextForBestFit { get; set; }
-        public bool alignByGeometry { get; set; }
         public float lineSpacing { get; set; } = 1f;
         public HorizontalWrapMode horizontalOverflow { get; set; }
-        public VerticalWrapMode verticalOverflow { get; set; }
 
         // The stand-in text measure: every character advances fontSize * CharAdvance, a line is fontSize * lineSpacing high.
         public const float CharAdvance = 1f;
@@ -165,25 +121,16 @@ namespace UnityEngine.UI
         };
     }
 
-    public partial class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler
+    public partial class Selectable : UIBehaviour
     {
-        public enum Transition { None = 0, ColorTint = 1, SpriteSwap = 2, Animation = 3 }
+        public enum Transition { ColorTint = 1 }
 
         [SerializeField] bool m_Interactable = true;
         [SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
-
-        public bool interactable { get => m_Interactable; set => m_Interactable = value; }
         public ColorBlock colors { get => m_Colors; set => m_Colors = value; }
-        public Transition transition { get; set; } = Transition.ColorTint;
         public Graphic targetGraphic { get; set; }
-        public Image image { get => targetGraphic as Image; set => targetGraphic = value; }
         public bool IsActive() => isActiveAndEnabled;
         public virtual bool IsInteractable() => m_Interactable && CanvasGroups.Interactable(this);
-        public virtual void OnPointerDown(PointerEventData eventData) { }
-        public virtual void OnPointerUp(PointerEventData eventData) { }
-        public virtual void OnPointerEnter(PointerEventData eventData) { }
-        public virtual void OnPointerExit(PointerEventData eventData) { }
-        public virtual void Select() { }
     }
 
     public partial class Button : Selectable, IPointerClickHandler
@@ -203,28 +150,13 @@ namespace UnityEngine.UI
     public partial class Slider : Selectable
     {
         [Serializable] public partial class SliderEvent : UnityEvent<float> { }
-        public enum Direction { LeftToRight = 0, RightToLeft = 1, BottomToTop = 2, TopToBottom = 3 }
 
         [SerializeField] float m_MinValue;
         [SerializeField] float m_MaxValue = 1f;
         [SerializeField] bool m_WholeNumbers;
         [SerializeField] float m_Value;
         [SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
-
-        public SliderEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public RectTransform fillRect { get; set; }
-        public RectTransform handleRect { get; set; }
-        public Direction direction { get; set; }
-        public float minValue { get => m_MinValue; set { m_MinValue = value; Set(m_Value, true); } }
-        public float maxValue { get => m_MaxValue; set { m_MaxValue = value; Set(m_Value, true); } }
-        public bool wholeNumbers { get => m_WholeNumbers; set { m_WholeNumbers = value; Set(m_Value, true); } }
         public virtual float value { get => m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; set => Set(value, true); }
-        public float normalizedValue
-        {
-            get => Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, value);
-            set => this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value);
-        }
-        public virtual void SetValueWithoutNotify(float input) => Set(input, false);
 
         protected virtual void Set(float input, bool sendCallback)
         {
@@ -238,7 +170,7 @@ namespace UnityEngine.UI
 
     public partial class ScrollRect : UIBehaviour
     {
-        public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
+        public enum MovementType { Elastic = 1 }
         [Serializable] public partial class ScrollRectEvent : UnityEvent<Vector2> { }
 
         [SerializeField] ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
@@ -246,13 +178,7 @@ namespace UnityEngine.UI
         public RectTransform viewport { get; set; }
         public bool horizontal { get; set; } = true;
         public bool vertical { get; set; } = true;
-        public MovementType movementType { get; set; } = MovementType.Elastic;
-        public bool inertia { get; set; } = true;
-        public float decelerationRate { get; set; } = 0.135f;
-        public float scrollSensitivity { get; set; } = 1f;
         public Vector2 velocity { get; set; }
-        public ScrollRectEvent onValueChanged { get => m_OnValueChanged; set => m_OnValueChanged = value; }
-        public void StopMovement() => velocity = Vector2.zero;
 
         RectTransform View => viewport != null ? viewport : transform as RectTransform;
 
@@ -297,35 +223,22 @@ namespace UnityEngine.UI
     public abstract partial class LayoutGroup : UIBehaviour
     {
         [SerializeField] protected RectOffset m_Padding = new RectOffset();
-        public RectOffset padding { get => m_Padding; set => m_Padding = value; }
-        public TextAnchor childAlignment { get; set; }
     }
 
     public abstract partial class HorizontalOrVerticalLayoutGroup : LayoutGroup
     {
-        public float spacing { get; set; }
-        public bool childForceExpandWidth { get; set; } = true;
-        public bool childForceExpandHeight { get; set; } = true;
-        public bool childControlWidth { get; set; } = true;
-        public bool childControlHeight { get; set; } = true;
-        public bool childScaleWidth { get; set; }
-        public bool childScaleHeight { get; set; }
-        public bool reverseArrangement { get; set; }
     }
 
     public partial class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
-    public partial class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup { }
 
     public partial class LayoutElement : UIBehaviour
     {
-        public bool ignoreLayout { get; set; }
         public float minWidth { get; set; } = -1f;
         public float minHeight { get; set; } = -1f;
         public float preferredWidth { get; set; } = -1f;
         public float preferredHeight { get; set; } = -1f;
         public float flexibleWidth { get; set; } = -1f;
         public float flexibleHeight { get; set; } = -1f;
-        public int layoutPriority { get; set; } = 1;
     }
 
     public abstract partial class BaseMeshEffect : UIBehaviour { }
@@ -334,14 +247,7 @@ namespace UnityEngine.UI
     {
         public Color effectColor { get; set; } = new Color(0f, 0f, 0f, 0.5f);
         public Vector2 effectDistance { get; set; } = new Vector2(1f, -1f);
-        public bool useGraphicAlpha { get; set; } = true;
     }
 
     public partial class Outline : Shadow { }
-
-    public static partial class LayoutRebuilder
-    {
-        public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot) { }
-        public static void MarkLayoutForRebuild(RectTransform rect) { }
-    }
 }

@@ -44,7 +44,7 @@ namespace XLua
 
     internal class LuaHelper
     {
-        public int wrap, objmeta, clsmeta, get, set, cache, ns, msgh;
+        public int wrap, objmeta, clsmeta, get, set, cache, msgh;
     }
 
     public class ObjectTranslator

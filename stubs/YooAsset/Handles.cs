@@ -49,11 +49,6 @@ namespace YooAsset
         {
             IsValid = false;
         }
-
-        public void Release()
-        {
-            Dispose();
-        }
     }
 
     public sealed class AssetOperationHandle : OperationHandleBase
@@ -102,11 +97,6 @@ namespace YooAsset
         public byte[] GetRawFileData()
         {
             return _data;
-        }
-
-        public string GetRawFileText()
-        {
-            return _data == null ? null : Encoding.UTF8.GetString(_data);
         }
 
         protected override void InvokeCompleted()

@@ -29,21 +29,6 @@ namespace YooAsset
             get { return Status == EOperationStatus.Succeed || Status == EOperationStatus.Failed; }
         }
 
-        /// <summary>
-        /// A callback added after the operation is done runs at once.
-        /// </summary>
-        public event Action<AsyncOperationBase> Completed
-        {
-            add
-            {
-                if (IsDone)
-                    value?.Invoke(this);
-                else
-                    _completed += value;
-            }
-            remove { _completed -= value; }
-        }
-
         protected void Finish(string error)
         {
             Error = error;
