@@ -151,17 +151,14 @@ namespace UnityEngine.UI
     {
         [Serializable] public partial class SliderEvent : UnityEvent<float> { }
 
-        [SerializeField] float m_MinValue;
-        [SerializeField] float m_MaxValue = 1f;
-        [SerializeField] bool m_WholeNumbers;
         [SerializeField] float m_Value;
         [SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
-        public virtual float value { get => m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; set => Set(value, true); }
+        public virtual float value { get => m_Value; set => Set(value, true); }
 
         protected virtual void Set(float input, bool sendCallback)
         {
-            float v = Mathf.Clamp(input, Mathf.Min(m_MinValue, m_MaxValue), Mathf.Max(m_MinValue, m_MaxValue));
-            if (m_WholeNumbers) v = Mathf.Round(v);
+            // The range is Unity's default 0..1: nothing sets another.
+            float v = Mathf.Clamp01(input);
             if (m_Value == v) return;
             m_Value = v;
             if (sendCallback) m_OnValueChanged.Invoke(v);

@@ -18,7 +18,6 @@ namespace YooAsset
     public abstract class AsyncOperationBase
     {
         private readonly UniTaskCompletionSource _tcs = new UniTaskCompletionSource();
-        private Action<AsyncOperationBase> _completed;
 
         public EOperationStatus Status { get; protected set; } = EOperationStatus.None;
         public string Error { get; protected set; }
@@ -36,7 +35,6 @@ namespace YooAsset
             Progress = 1f;
             if (error != null)
                 UnityEngine.Debug.LogWarning($"{GetType().Name} failed : {error}");
-            _completed?.Invoke(this);
             _tcs.TrySetResult();
         }
 
