@@ -70,10 +70,11 @@ namespace UnityEngine
             long frame = 0;
             while (!Application.s_Quit)
             {
-                while (s_HostInput.TryDequeue(out var line)) Input(line);
-                if (Application.s_Quit) break;
                 RunFrame();
                 frame++;
+                // Input after the frame, as Unity's EventSystem handles it in Update: the first frame's Start comes first.
+                while (s_HostInput.TryDequeue(out var line)) Input(line);
+                if (Application.s_Quit) break;
                 var wait = frame * 1000.0 / 60.0 - sw.Elapsed.TotalMilliseconds;
                 if (wait > 0) Thread.Sleep((int)wait);
             }
