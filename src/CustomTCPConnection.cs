@@ -43,7 +43,7 @@ public class CustomTCPConnection : ClientTcpSocket
             var strem = TcpClient.GetStream();
             strem.EndWrite(ar);
         }
-        catch (SocketException e)
+        catch (Exception e)
         {
             base.ExceptionEvent(new Exception("发送报错.内容:" + e.Message));
         }

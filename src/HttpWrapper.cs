@@ -28,7 +28,7 @@ public class HttpWrapper
     {
         return new HttpWrapper()
         {
-            _uri = new Uri(Uri.EscapeUriString(url)),
+            _uri = new Uri(url),
             callback = callback
         };
     }

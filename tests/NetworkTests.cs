@@ -224,6 +224,25 @@ public class NetworkTests : IDisposable
     }
 
     [Fact]
+    public void ConnectionDroppedDuringPendingWrites_RaisesOnException()
+    {
+        // A peer that reads nothing, so the writes stay pending until it resets the connection.
+        var silent = new TcpListener(IPAddress.Loopback, 0);
+        silent.Start();
+        net.Connect("127.0.0.1", ((IPEndPoint)silent.LocalEndpoint).Port);
+        using var peer = silent.AcceptTcpClient();
+        Assert.True(Player.RunUntil(() => connects.Count > 0));
+        for (int i = 0; i < 300; i++)
+            net.SendMessage((int)ProtoID.cs_login_out, new MemoryStream(new byte[60000]));
+        peer.Client.LingerState = new LingerOption(true, 0);
+        peer.Close();
+        silent.Stop();
+
+        Assert.True(Player.RunUntil(() => exceptions.Count > 0));
+        Assert.False(net.IsConnected());
+    }
+
+    [Fact]
     public void FrameLargerThanTheReceiveBuffer_RaisesOnException()
     {
         Connect();

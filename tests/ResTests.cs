@@ -97,7 +97,7 @@ internal static class ResKit
 }
 
 /// <summary>
-/// A small HTTP/1.1 server on a loopback port (any Host header): serves the files under Root (GET), echoes a POST body, and
+/// A small HTTP/1.1 server on a loopback port (any Host header): serves the files under Root (GET), echoes a POST body sent to /post, and
 /// keeps the request lines.
 /// </summary>
 internal sealed class TestServer : IDisposable
@@ -155,7 +155,7 @@ internal sealed class TestServer : IDisposable
             string status = "200 OK";
             byte[] body;
             string file = Path.Combine(Root, path.TrimStart('/'));
-            if (requestLine[0] == "POST")
+            if (requestLine[0] == "POST" && path == "/post")
             {
                 body = Encoding.UTF8.GetBytes("echo:" + new string(form));
             }
@@ -246,18 +246,19 @@ public class ResTests : IDisposable
         form.Post();
         HttpWrapper.Create(server.Url + "/white.png", results.Add).GetTexture();
         HttpWrapper.Create(server.Url + "/none.txt", results.Add).Get();
+        HttpWrapper.Create(server.Url + "/none.txt", results.Add).Post(new Dictionary<string, string> { { "c", "3" } });
         var disposed = HttpWrapper.Create(server.Url + "/hello.txt", results.Add);
         disposed.Get();
         disposed.Dispose();
-        Assert.True(Player.RunUntil(() => results.Count >= 5 && server.Requests.Count >= 6));
+        Assert.True(Player.RunUntil(() => results.Count >= 6 && server.Requests.Count >= 7));
         Player.Step(5);
 
-        Assert.Equal(5, results.Count);
+        Assert.Equal(6, results.Count);
         Assert.Contains(results, r => r.state == HttpResultState.Finished && r.text == "hello");
         Assert.Contains(results, r => r.state == HttpResultState.Finished && r.text == "echo:a=1");
         Assert.Contains(results, r => r.state == HttpResultState.Finished && r.text == "echo:b=2");
         Assert.Contains(results, r => r.state == HttpResultState.Finished && r.texture != null && r.texture.width == 1 && r.sprite != null);
-        Assert.Contains(results, r => r.state == HttpResultState.Error && r.error.Contains("404"));
+        Assert.Equal(2, results.FindAll(r => r.state == HttpResultState.Error && r.error.Contains("404")).Count);
     }
 
     [Fact]

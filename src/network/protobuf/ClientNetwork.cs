@@ -87,9 +87,6 @@ namespace network.protobuf
             // 这里网络回调执行线程未知 导致socketConnectCallback回调中如果执行ui类操作会引起报错
             // 因此采用全局计时器方式来执行回调
             NeedExecCallBackThing(ret, err, "connect");
-
-            // The callback is still invoked directly, on whatever thread the network layer uses.
-            socketConnectCallback?.Invoke(ret, err);
         }
 
         private void onDisconnectCB(string err)
@@ -97,15 +94,13 @@ namespace network.protobuf
             Debug.Log("Client socket disconnect callback:" + err);
 
             NeedExecCallBackThing(false, err, "disconnect");
-
-            socketDisconnectCallback?.Invoke(err);
         }
 
         bool isNeedExecCallBack = false;
         string str_ret = "";
 
         /// <summary>
-        /// The timer only records str_ret and isNeedExecCallBack. The option argument is not used.
+        /// The timer records str_ret and isNeedExecCallBack, then runs the callback that option names.
         /// </summary>
         void NeedExecCallBackThing(bool ret, string err, string option)
         {
@@ -122,6 +117,10 @@ namespace network.protobuf
                 }
 
                 isNeedExecCallBack = true;
+                if (option == "connect")
+                    socketConnectCallback?.Invoke(ret, err);
+                else
+                    socketDisconnectCallback?.Invoke(err);
             }, 0.1f, 1);
         }
     
