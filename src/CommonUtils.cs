@@ -70,12 +70,14 @@ public static class CommonUtils
         }
         int start = str.IndexOf(startKeyStr);
         // Here end is exclusive, so both keys are kept: "x[ab]y" with "[" and "]" gives "[ab]".
-        int end = str.LastIndexOf(endKeyStr) + endKeyStr.Length;
-        if (start <= 0 || end <= 0)
+        // An end key that is missing or lies before the start key counts as not found.
+        int end = str.LastIndexOf(endKeyStr);
+        if (start <= 0 || end < start)
         {
             Debug.LogError("the key string cannot find");
             return str;
         }
+        end += endKeyStr.Length;
         return str.Substring(start, end - start);
     }
     /// <summary>
@@ -129,7 +131,7 @@ public static class CommonUtils
         while (str.Contains("</color>") || str.Contains("</Color>"))
         {
             int start = str.IndexOf("<");
-            int end = str.IndexOf(">");
+            int end = str.IndexOf(">", start);
             str = str.Remove(start, end - start + 1);
         }
         return str;

@@ -7,7 +7,7 @@ public static class LLog
 {
     public static void LogColor(object msg, Color color)
     {
-        Debug.Log(msg);
+        Debug.Log(CommonUtils.GetRichText(msg?.ToString(), color));
     }
 
     public static void LogRed(params object[] msg)

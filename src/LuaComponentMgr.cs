@@ -27,7 +27,9 @@ public class LuaComponentMgr : MonoBehaviour
     {
         CLuaComponent component = new CLuaComponent();
         component.Init(id, table);
-        // Adding an existing id replaces the old entry without calling its OnDestroy.
+        // Adding an existing id destroys the old entry, so its table is disposed, then replaces it.
+        if (_componentDict.TryGetValue(id, out var old))
+            old.OnDestroy();
         _componentDict[id] = component;
         // A component added after Awake is caught up at once (Awake, OnEnable, then OnDisable if
         // the host is disabled), so it ends in the host's current state.

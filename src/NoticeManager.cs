@@ -74,10 +74,11 @@ public static class NoticeManager
             return;
         }
 
-        //遍历事件列表
-        for (int i = 0; i < delegateList.Count; i++)
+        //遍历事件列表的副本，回调中注册或删除通知不影响本次发送
+        var sendList = delegateList.ToArray();
+        for (int i = 0; i < sendList.Length; i++)
         {
-            delegateList[i](args);
+            sendList[i](args);
         }
     }
 

@@ -53,11 +53,16 @@ public class SVTweenObj : MonoBehaviour
             foreach (var t in items)
             {
                 t.CachedRectTransform.DOKill(true);
+                // Shown items that the coroutine has hidden come back, also when it stops in its first frame.
+                if (_gridView.GetShownItemByItemIndex(t.ItemIndex) == t)
+                    t.gameObject.SetActive(true);
             }
             var items2 = GetComponentsInChildren<LoopListViewItem2>(true);
             foreach (var t in items2)
             {
                 t.CachedRectTransform.DOKill(true);
+                if (_listView.GetShownItemByItemIndex(t.ItemIndex) == t)
+                    t.gameObject.SetActive(true);
             }
 
             _coroutine = null;
@@ -89,10 +94,10 @@ public class SVTweenObj : MonoBehaviour
         yield return null;
         _isTweening = true;
         float delay = 0;
-        for (int i = 0; i < children.Length; i++)
+        for (int i = 0; i < listView.ItemTotalCount; i++)
         {
-            // Indices are bounded by the child item count. An index with no shown item is skipped
-            // and adds no delay.
+            // Indices run over all items, as a scrolled view shows indices past the child count. An
+            // index with no shown item is skipped and adds no delay.
             LoopListViewItem2 item = listView.GetShownItemByItemIndex(i);
             if(item  == null)
                 continue;
@@ -130,7 +135,7 @@ public class SVTweenObj : MonoBehaviour
         // curIndex counts items in the current row or column, so a whole line appears together.
         // For example, with ColumnCount 3, items 0–2 get delay 0 and items 3–5 get 0.04.
         int curIndex = 1;
-        for (int i = 0; i < children.Length; i++)
+        for (int i = 0; i < gridView.ItemTotalCount; i++)
         {
             LoopGridViewItem item = gridView.GetShownItemByItemIndex(i);
             if(item  == null)

@@ -21,7 +21,7 @@ public class TextUtils
 			return "";
 		}
 
-		System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider();
+		using System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider();
 
 		byte[] buffer = md5.ComputeHash(emailBytes);
 		StringBuilder stringBuilder = new StringBuilder();

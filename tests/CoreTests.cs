@@ -63,6 +63,7 @@ public class CoreTests : IDisposable
         Assert.Equal("aef", "abcdef".CutAndDiscard(1, 3));
         Assert.Equal("x[ab]z", "x[ab]y[cd]z".CutAndDiscard("y", "]"));
         Assert.Equal("[ab]", "x[ab]y".GetKeyStr("[", "]"));
+        Assert.Equal("x]y[z", "x]y[z".GetKeyStr("[", "]"));
         Assert.Equal("a\nb", "a\\nb".ReplaceLineFeed());
         Assert.Equal("01:02", CommonUtils.FormateTimeHM(3725));
         Assert.Equal("01:02:05", CommonUtils.FormateTimeHMS(3725));
@@ -117,6 +118,17 @@ public class CoreTests : IDisposable
         NoticeManager.SendNotice(notice, 2);
         NoticeManager.SendNotice((NoticeDefine)2, 3);
         Assert.Equal(new[] { "a2" }, got);
+
+        // A handler that removes itself during the send leaves the next one in this send.
+        got.Clear();
+        NoticeManager.NoticeDelegate once = null;
+        once = args => { got.Add("once" + args[0]); NoticeManager.RemoveNotice(notice, once); };
+        NoticeManager.ClearAll();
+        NoticeManager.RegisterNotice(notice, once);
+        NoticeManager.RegisterNotice(notice, a);
+        NoticeManager.SendNotice(notice, 4);
+        NoticeManager.SendNotice(notice, 5);
+        Assert.Equal(new[] { "once4", "a4", "a5" }, got);
         NoticeManager.ClearAll();
     }
 
@@ -141,7 +153,7 @@ public class CoreTests : IDisposable
         Player.Step(1);
         var file = Directory.GetFiles(Application.persistentDataPath, "*.txt").Single(f => !f.EndsWith("PlayerPrefs.txt") && !f.EndsWith("DeviceId.txt"));
         var text = File.ReadAllText(file);
-        Assert.Contains("Condition:hpnull3", text);
+        Assert.Contains("Condition:<color=#FF0000>hpnull3</color>", text);
         Assert.Contains("类型：Log", text);
 
         Debug.LogWarning("before quit");
@@ -153,7 +165,7 @@ public class CoreTests : IDisposable
     public void Singletons_CreateReuseAndForceDestroy()
     {
         Assert.Null(CoreSingleton.Instance);
-        Assert.Contains("There is no Singleton object in the scene", _logs);
+        Assert.Contains("<color=#FF0000>There is no Singleton object in the scene</color>", _logs);
         var holder = new GameObject("Singleton");
         var s = CoreSingleton.Instance;
         Assert.Same(holder, s.gameObject);

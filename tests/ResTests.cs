@@ -345,5 +345,12 @@ public class ResTests : IDisposable
         Assert.Equal(3, children.Count);
         var ys = children.ConvertAll(n => n.GetComponent<RectTransform>().anchoredPosition.y);
         Assert.Equal(new List<float> { 50f, -50f, -150f }, ys);
+
+        // A grandchild is placed by its parent only: the root's two children keep the places of two.
+        graphic.Draw();
+        graphic.Add(graphic.startNode.GetChildrenNodes()[0]);
+        graphic.RefreshPos();
+        ys = graphic.startNode.GetChildrenNodes().ConvertAll(n => n.GetComponent<RectTransform>().anchoredPosition.y);
+        Assert.Equal(new List<float> { -50f, -150f, -50f }, ys);
     }
 }

@@ -78,6 +78,10 @@ public class ScrollViewTests : IDisposable
         Assert.Equal(new[] { 10, 11, 12, 13, 14, 15 }, shown);
         Assert.Null(view.GetShownItemByItemIndex(0));
         Assert.Equal(-500f, view.GetShownItemByItemIndex(10).CachedRectTransform.anchoredPosition.y, 3);
+        // The entry tween of a scrolled list shows the items in view, past the child count.
+        wrapper.SetScrollViewCount(20);
+        Assert.True(Player.RunUntil(() => finished == 2, 5f));
+        Assert.True(view.GetShownItemByItemIndex(15).gameObject.activeSelf);
 
         shown.Clear();
         wrapper.SetScrollViewCount(3, true, true, false);
@@ -112,6 +116,16 @@ public class ScrollViewTests : IDisposable
         wrapper.ScrollToIndex(9);
         Assert.Equal(new[] { 6, 7, 8, 9 }, shown);
         Assert.Null(grid.GetShownItemByItemIndex(0));
+        // The entry tween of a grid scrolled past its child count shows its rows; a count change without tween in the
+        // tween's first frame keeps them shown.
+        wrapper.SetScrollViewCount(30, false, false, false);
+        wrapper.ScrollToIndex(27);
+        wrapper.SetScrollViewCount(30);
+        Assert.True(Player.RunUntil(() => finished == 2, 5f));
+        Assert.True(grid.GetShownItemByItemIndex(27).gameObject.activeSelf);
+        wrapper.SetScrollViewCount(30);
+        wrapper.SetScrollViewCount(30, false, false, false);
+        Assert.True(grid.GetShownItemByItemIndex(27).gameObject.activeSelf);
 
         wrapper.SetScrollViewCount(4, true, false, false);
         Assert.Equal(4, grid.ShownItemCount);

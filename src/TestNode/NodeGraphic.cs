@@ -51,19 +51,19 @@ namespace TestNode
         }
 
         /// <summary>
-        /// num counts all descendants, and x stays at pos.x. With height 100 and 3 descendants, y
-        /// starts at 150 and children land at 50, -50 and -150.
+        /// num counts the direct children, and x stays at pos.x. With height 100 and 3 children, y
+        /// starts at 150 and children land at 50, -50 and -150; each child places its own children.
         /// </summary>
         private void RefreshPos(NodeBase node, Vector2 pos)
         {
             Vector2 tempPos = new Vector2(pos.x, 0);
             //每层的间距
             float offsetX = node.transform.GetRectTransformHeight();
-            int num = node.GetChildrenNodes().Count;//子节点的数量
+            int num = node.data.childrenNodes.Count;//子节点的数量
             Debug.Log(num);
             float extra = num % 2 == 0 ? -offsetX / 2 : offsetX / 2;
             tempPos.y = (offsetX * (num / 2)) + extra;//从最小的那个开始算，需要上面有多少个节点，然后给上偏移
-            foreach (NodeBase child in node.GetChildrenNodes())
+            foreach (NodeBase child in node.data.childrenNodes.ConvertAll(childData => childData.node))
             {
                 tempPos.y -= offsetX;//每次减去间隔
                 child.GetComponent<RectTransform>().anchoredPosition = tempPos;

@@ -42,6 +42,7 @@ namespace SuperScrollView
 
         public List<ItemPrefabConfData> ItemPrefabDataList => mItemPrefabDataList;
         public int ShownItemCount => mShown.Count;
+        public int ItemTotalCount => mItemTotalCount;
         protected RectTransform Content => mScrollRect.content;
         protected Rect Viewport => (mScrollRect.viewport != null ? mScrollRect.viewport : (RectTransform)transform).rect;
 
