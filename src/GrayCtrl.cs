@@ -14,8 +14,8 @@ public class GrayCtrl : MonoBehaviour
     {
         _target = GetComponent<Graphic>();
         originalMat = _target.material;
-        // Until the shared material has arrived, every new instance starts another load; _handler
-        // keeps only the latest handle.
+        // Until the shared material has arrived, every new instance waits for it; only the first
+        // starts the load, and a finished load that gave no material is started again.
         if (_grayMat == null)
         {
             StartDownload();
@@ -24,7 +24,8 @@ public class GrayCtrl : MonoBehaviour
 
     private void StartDownload()
     {
-        _handler = ResManager.Instance.LoadAsync_ManualRelease<Material>(ResDefine.Material + "/UI_Default_Gray.mat");
+        if (_handler == null || _handler.IsDone)
+            _handler = ResManager.Instance.LoadAsync_ManualRelease<Material>(ResDefine.Material + "/UI_Default_Gray.mat");
         _handler.Completed += (asset) =>
         {
             _grayMat = asset.AssetObject as Material;

@@ -131,17 +131,17 @@ public class HotUpdate : MonoBehaviour
         }
 
         /// <summary>
-        /// Fallback uses the default host and main uses the fallback host; with both set to the
-        /// same address, as InitPackage does, this makes no difference.
+        /// Main uses the default host and fallback uses the fallback host; InitPackage sets both to
+        /// the same address.
         /// </summary>
         string IRemoteServices.GetRemoteFallbackURL(string fileName)
         {
-            return $"{_defaultHostServer}/{fileName}";
+            return $"{_fallbackHostServer}/{fileName}";
         }
 
         string IRemoteServices.GetRemoteMainURL(string fileName)
         {
-            return $"{_fallbackHostServer}/{fileName}";
+            return $"{_defaultHostServer}/{fileName}";
         }
     }
 

@@ -127,22 +127,27 @@ public class PrivacyMono : MonoBehaviour
             var d = request.downloadHandler;
             await request.SendWebRequest();
             config = JsonUtility.FromJson<ServerConfig>(d.text);
+            request.Dispose();
             request = UnityWebRequest.Get(config.privacy1);
             d = request.downloadHandler;
             await request.SendWebRequest();
             str1 = d.text;
+            request.Dispose();
             request = UnityWebRequest.Get(config.privacy2);
             d = request.downloadHandler;
             await request.SendWebRequest();
             str2 = d.text;
+            request.Dispose();
             request = UnityWebRequest.Get(config.userUrl1);
             d = request.downloadHandler;
             await request.SendWebRequest();
             userAgreenebtStr1 = d.text;
+            request.Dispose();
             request = UnityWebRequest.Get(config.userUrl2);
             d = request.downloadHandler;
             await request.SendWebRequest();
             userAgreenebtStr2 = d.text;
+            request.Dispose();
         });
     }
 }

@@ -39,6 +39,9 @@ public class ResManager : SingletonMono<ResManager>
         // CreatePackage starts from a fresh system.
         if (YooAssets.TryGetPackage(ResDefine.DefaultPackage) != null)
         {
+            // The cached AutoRelease handles belong to the package destroyed here, so later loads
+            // load again from the new package.
+            _aotuReleaseDict.Clear();
             YooAssets.DestroyPackage(ResDefine.DefaultPackage);
             YooAssets.Destroy();
         }

@@ -17,8 +17,9 @@ public class UGUIStartGame : MonoBehaviour
     async UniTask Init()
     {
         // The token is cancelled when this object is destroyed. The await then throws, and Lua is
-        // not started.
-        await InitPackage(this.GetCancellationTokenOnDestroy());
+        // not started; a package that failed to initialise starts no Lua either.
+        if (!await InitPackage(this.GetCancellationTokenOnDestroy()))
+            return;
 
         luaSvrManagerNew.Instance.initialize();
     }
@@ -76,11 +77,11 @@ public class UGUIStartGame : MonoBehaviour
         string IRemoteServices.GetRemoteFallbackURL(string fileName)
         {
             // URLs are host + "/" + fileName, so hosts take no trailing slash.
-            return $"{_defaultHostServer}/{fileName}";
+            return $"{_fallbackHostServer}/{fileName}";
         }
         string IRemoteServices.GetRemoteMainURL(string fileName)
         {
-            return $"{_fallbackHostServer}/{fileName}";
+            return $"{_defaultHostServer}/{fileName}";
         }
     }
 }

@@ -229,9 +229,15 @@ public class VersionUpdateMono : MonoBehaviour
     private IEnumerator GetGeneralConfig()
     {
         SDKConfigSO sdKconfigSo = SDKConfigSO.GetSO();
-        var webReq = UnityWebRequest.Get(sdKconfigSo.generalConfigUrl);
+        using var webReq = UnityWebRequest.Get(sdKconfigSo.generalConfigUrl);
         var down = webReq.downloadHandler;
         yield return webReq.SendWebRequest();
+        // A failed request opens no page but still quits.
+        if (!string.IsNullOrEmpty(webReq.error))
+        {
+            Application.Quit();
+            yield break;
+        }
         var generalJsonConfig = JsonUtility.FromJson<GeneralJsonConfig>( down.text);
        
         switch (sdKconfigSo.mode)

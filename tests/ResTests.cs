@@ -208,6 +208,13 @@ public class ResTests : IDisposable
         var second = res.LoadAsync_AutoRelease<TextAsset>(config, default);
         Assert.True(Player.RunUntil(() => second.Status != UniTaskStatus.Pending));
         Assert.Same(first.GetAwaiter().GetResult(), second.GetAwaiter().GetResult());
+        // A new package (as after a hot update) loads the cached path again, from its own files.
+        File.WriteAllText(Path.Combine(Application.dataPath, "Res/Config/OtherInfo.json"), "{\"QQ\":\"2\"}");
+        ResKit.BuildBuildin();
+        ResKit.InitOffline();
+        var third = res.LoadAsync_AutoRelease<TextAsset>(config, default);
+        Assert.True(Player.RunUntil(() => third.Status != UniTaskStatus.Pending));
+        Assert.Equal("{\"QQ\":\"2\"}", third.GetAwaiter().GetResult().text);
         res.ReleaseRes(config);
         res.ReleaseRes(config);
         Assert.Contains(log, l => l.Contains("尝试释放的资源不存在." + config));
