@@ -1,4 +1,4 @@
-// Unity stand-in: asset types (Texture, Texture2D with PNG header size, Sprite, TextAsset, AudioClip, Material, Shader).
+// Unity stand-in: the texture types (Texture, Texture2D with PNG and JPEG header size).
 using System;
 
 namespace UnityEngine

@@ -28,18 +28,17 @@ namespace UnityEngine
                 if (pair.Value is Component c && !(c is Transform)) CopyFields(c, map);
             newRoot.m_GameObject.name = srcGo.name + "(Clone)";
 
-            var t = newRoot;
             if (parent != null)
             {
-                t.m_Parent = parent;
-                parent.m_Children.Add(t);
+                newRoot.m_Parent = parent;
+                parent.m_Children.Add(newRoot);
             }
-            else Player.s_Roots.Add(t);
-            if (placement.HasValue) { t.position = placement.Value.pos; t.rotation = placement.Value.rot; }
+            else Player.s_Roots.Add(newRoot);
+            if (placement.HasValue) { newRoot.position = placement.Value.pos; newRoot.rotation = placement.Value.rot; }
             else if (worldPositionStays || parent == null)
             {
-                t.position = srcGo.transform.position;
-                t.rotation = srcGo.transform.rotation;
+                newRoot.position = srcGo.transform.position;
+                newRoot.rotation = srcGo.transform.rotation;
             }
 
             foreach (var pair in map)
@@ -48,7 +47,7 @@ namespace UnityEngine
             }
             foreach (var pair in map)
                 if (pair.Value is MonoBehaviour b) Player.ComponentCloned(b);
-            Player.RefreshActive(t);
+            Player.RefreshActive(newRoot);
             return map[original];
         }
 

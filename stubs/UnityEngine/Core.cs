@@ -97,8 +97,8 @@ namespace UnityEngine
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
-            Type tt = components.FirstOrDefault(t => typeof(Transform).IsAssignableFrom(t)) ?? typeof(Transform);
-            CreateTransform(tt);
+            Type transformType = components.FirstOrDefault(t => typeof(Transform).IsAssignableFrom(t)) ?? typeof(Transform);
+            CreateTransform(transformType);
             Player.Register(this);
             foreach (var t in components) if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
         }

@@ -188,7 +188,7 @@ namespace UnityEngine.UI
             set { SetNormalized(value.x, 0); SetNormalized(value.y, 1); }
         }
 
-        (float min, float hidden) Extent(int axis)
+        (float offset, float hidden) Extent(int axis)
         {
             var cr = content.rect;
             var lp = content.localPosition;

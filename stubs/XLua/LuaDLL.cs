@@ -41,7 +41,7 @@ namespace XLua
 
             public static LuaTypes lua_type(IntPtr L, int idx)
             {
-                return (LuaTypes)(int)S(L).Type(idx);
+                return (LuaTypes)S(L).Type(idx);
             }
 
             public static bool lua_isnil(IntPtr L, int idx)
@@ -100,8 +100,7 @@ namespace XLua
 
             public static int luaL_error(IntPtr L, string message)
             {
-                KeraLua.Lua s = S(L);
-                s.PushLightUserData(ErrorMark);
+                S(L).PushLightUserData(ErrorMark);
                 lua_pushstring(L, message);
                 return 2;
             }

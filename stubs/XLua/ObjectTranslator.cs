@@ -182,7 +182,7 @@ namespace XLua
             Utils.PushCSFunction(L, l => NewIndex(l, type, false));
             Utils.PushCSFunction(L, creator);
             s.PCall(7, 0, 0);
-            s.PushCopy(-4);
+            s.PushCopy(Utils.CLS_IDX);
             classRefs[type] = s.Ref(LuaRegistry.Index);
             s.Pop(4);
         }

@@ -24,10 +24,9 @@ namespace XLua
         private static int Dispatch(IntPtr L)
         {
             LuaCSFunction f;
-            KeraLua.Lua s = LuaAPI.S(L);
             lock (functions)
             {
-                f = functions[(int)s.ToInteger((int)LuaRegistry.Index - 1)];
+                f = functions[(int)LuaAPI.S(L).ToInteger((int)LuaRegistry.Index - 1)];
             }
             try
             {
