@@ -20,7 +20,7 @@ public class CoreNormalSingleton : SingletonNormal<CoreNormalSingleton>
     protected override void InternalInit() { inits++; }
 }
 
-// The core files (issue 2) through the Unity stand-in's player.
+// The core files through the Unity stand-in's player.
 [Collection("Player")]
 public class CoreTests : IDisposable
 {

@@ -20,6 +20,7 @@ public class StartTests : IDisposable
     private readonly SDKConfigSO _so;
     private readonly HotUpdate.RUN_MODE _runMode;
     private readonly string _releaseUrl;
+    private static readonly string[] PrivacyTexts = { "str1", "str2", "userAgreenebtStr1", "userAgreenebtStr2" };
 
     public StartTests()
     {
@@ -31,7 +32,7 @@ public class StartTests : IDisposable
         Environment.SetEnvironmentVariable("UNITY_HOSTS", "config.example=127.0.0.1:" + _server.Port);
         ResKit.FreshPlayer();
         ResKit.BuildBuildin();
-        foreach (var name in new[] { "str1", "str2", "userAgreenebtStr1", "userAgreenebtStr2" })
+        foreach (var name in PrivacyTexts)
             PrivacyField(name).SetValue(null, null);
         PrivacyMono.config = null;
         luaSvrManagerNew.Instance.IsLoaded = false;
@@ -114,7 +115,8 @@ public class StartTests : IDisposable
     public void AgreementPanels_ShowTheDownloadedTexts_AndTheirLinksOpen()
     {
         StartScene.Build();
-        Assert.True(Player.RunUntil(() => PrivacyField("userAgreenebtStr2").GetValue(null) != null));
+        // A download chain left from an earlier test may fill one text before this test's chain fills the others.
+        Assert.True(Player.RunUntil(() => Array.TrueForAll(PrivacyTexts, name => PrivacyField(name).GetValue(null) != null)));
 
         Player.Input("click Canvas/PreLua/Agreement/PrivacyEntry");
         Player.Step();

@@ -163,7 +163,7 @@ public class TweenTests : IDisposable
         Assert.Equal(30f, material.GetFloat("_Slider"));
     }
 
-    // BigNumberMgr came in with this files (it names DG.Tweening): its Java bridge calls on Android only.
+    // BigNumberMgr (its file names DG.Tweening): its Java bridge calls on Android only.
     [Fact]
     public void BigNumberMgr_ReachesTheJavaBridgeWithTheStoredChannel_OnlyOnAndroid()
     {
