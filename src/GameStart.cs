@@ -53,7 +53,7 @@ public class GameStart : MonoBehaviour
 
     public void StartGame()
     {
-        SartAsync().Forget();
+        StartAsync().Forget();
     }
 
 
@@ -74,12 +74,12 @@ public class GameStart : MonoBehaviour
 
     private void InstantiateMainComponent()
     {
-        var go = new GameObject("Singleton");
+        new GameObject("Singleton");
         
     }
 
     #region unity 游戏进入的第一个方法
-    public async UniTask SartAsync()
+    public async UniTask StartAsync()
     {
         loading.SetActive(true);
         _isInit = true;
@@ -91,7 +91,7 @@ public class GameStart : MonoBehaviour
             HotUpdate.Instance.runMode,
             sdkSO.mode,
             sdkSO.quDaoType,
-            sdkSO.Current.quDaoID, 1));
+            sdkSO.Current.quDaoID, ClientDefine.ProgramVersion));
 
 
         //热更流程
@@ -116,8 +116,8 @@ public class GameStart : MonoBehaviour
     {
         var handle = ResManager.Instance.LoadSync_ManualRelease<TextAsset>(ResDefine.ConfigFolder + "/OtherInfo.json");
         // A missing OtherInfo.json leaves AssetObject null, and this line throws.
-        var path = (handle.AssetObject as TextAsset).text;
-        OtherInfo = JsonUtility.FromJson<OtherInfo>(path);
+        var json = (handle.AssetObject as TextAsset).text;
+        OtherInfo = JsonUtility.FromJson<OtherInfo>(json);
         // The text is already parsed into OtherInfo, so the handle can be released.
         handle.Dispose();
     }
@@ -126,9 +126,9 @@ public class GameStart : MonoBehaviour
     async UniTask<bool> DoGameLogic()
     {
         // This handle is never disposed, so the click clip stays loaded for the whole session.
-        var buttonHandler = ResManager.Instance.LoadSync_ManualRelease<AudioClip>(ResDefine.EffectSoundFolder + "/click.mp3");
-        await buttonHandler;
-        UIEventListener.SetPlaySound(buttonHandler.AssetObject as AudioClip);
+        var clickSoundHandle = ResManager.Instance.LoadSync_ManualRelease<AudioClip>(ResDefine.EffectSoundFolder + "/click.mp3");
+        await clickSoundHandle;
+        UIEventListener.SetPlaySound(clickSoundHandle.AssetObject as AudioClip);
 
         
         LLog.LogGreen("InitializeUnity初始化");

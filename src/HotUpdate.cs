@@ -102,7 +102,7 @@ public class HotUpdate : MonoBehaviour
         return null;
     }
 
-    private void MarkeLocalVersion(string version)
+    private void MarkLocalVersion(string version)
     {
         PlayerPrefs.SetString(BaoWeiJiangSiVersion, version);
     }
@@ -193,7 +193,7 @@ public class HotUpdate : MonoBehaviour
         // instead of null.
         if (customLocalVersion == null)
         {
-            MarkeLocalVersion(localpackageVersion);
+            MarkLocalVersion(localpackageVersion);
         }
         // The stored version wins over the package version, so a completed download, recorded
         // below, decides whether the next run updates again.
@@ -217,8 +217,8 @@ public class HotUpdate : MonoBehaviour
                 return;
             }
             
-            // An update happens whenever the local version is not bigger, including when both are
-            // equal.
+            // An update happens only when the server version is bigger; equal versions count as
+            // local bigger.
             bool needRefreshResource = !VersionInfo.IsLocalBigger(curVersion, cdnPackageVersion);
             LLog.LogGreen(
                 $"当前版本：{curVersion}  服务器版本: {cdnPackageVersion}  需要刷新:{needRefreshResource}");
@@ -237,7 +237,7 @@ public class HotUpdate : MonoBehaviour
                 LLog.LogGreen("完全下载成功");
                 // Stored only after Download returns; a cancelled or failed wait throws before
                 // this, so the old version stays and the next run retries.
-                MarkeLocalVersion(cdnPackageVersion);
+                MarkLocalVersion(cdnPackageVersion);
             }
             else
             {
@@ -269,8 +269,8 @@ public class HotUpdate : MonoBehaviour
         ResourcePackage package = SingletonMono<ResManager>.Instance.DefaultPackage;
         state = ProgressState.Prepare_准备;
         UpdateState(ProgressState.Prepare_准备);
-        SDKConfigSO SdkSO = SDKConfigSO.GetSO();
-        string hostServerIP = SdkSO.mode == SDKManagerUrlMode.Release ? SdkSO.ReleaseHotUpdateUrl : SdkSO.DebugHotUpdateUrl;
+        SDKConfigSO sdkSO = SDKConfigSO.GetSO();
+        string hostServerIP = sdkSO.mode == SDKManagerUrlMode.Release ? sdkSO.ReleaseHotUpdateUrl : sdkSO.DebugHotUpdateUrl;
         LLog.LogGreen("热更新地址：" + hostServerIP);
 
         switch (runMode)

@@ -9,8 +9,8 @@ public class LogToFile : MonoBehaviour
     string _fileName;//文件名  
     string _filePath;//文件路径
 
-    public Queue<string> stack = new Queue<string>();
-    public object obj = new object();
+    public Queue<string> logQueue = new Queue<string>();
+    public object lockObj = new object();
 
     static LogToFile _instance;
     public static LogToFile instance
@@ -56,10 +56,10 @@ public class LogToFile : MonoBehaviour
     /// <param name="type"></param>
     void OnLogCallBack(string condition, string stackTrace, LogType type)
     {
-        lock (obj)
+        lock (lockObj)
         {
             var template = string.Format("类型：{0}    时间：{1} \nCondition:{2}\n堆栈{3}\n==================本条日志结束==============\n", type, GetLogTime(), condition, stackTrace);
-            stack.Enqueue(template);
+            logQueue.Enqueue(template);
         }
     }
 
@@ -84,16 +84,16 @@ public class LogToFile : MonoBehaviour
     {
         if (!this.IsWriteFile)
             return;
-        lock (obj)
+        lock (lockObj)
         {
             // Opens and closes the file each frame while holding the lock, so logging threads wait
             // for the flush.
             using (StreamWriter sw = new StreamWriter(_filePath, true)) //true为追加内容，false为覆盖原有内容  
             {
                 //遍历队列并清空  
-                while (stack.Count > 0)
+                while (logQueue.Count > 0)
                 {
-                    string str = stack.Dequeue();
+                    string str = logQueue.Dequeue();
                     sw.WriteLine(str);//自动换行  
                 }
             }

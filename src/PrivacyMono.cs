@@ -49,10 +49,10 @@ public class PrivacyMono : MonoBehaviour
     {
             if (label2 != null)
             {
-                foreach (var DotInfo in _urlDict)
+                foreach (var urlInfo in _urlDict)
                 {
-                    // Each link gets its own captured DotInfo, so each click opens its own URL.
-                    label2.OnClick(DotInfo.Key, color, _ => { Application.OpenURL(DotInfo.Value); });
+                    // Each link gets its own captured urlInfo, so each click opens its own URL.
+                    label2.OnClick(urlInfo.Key, color, _ => { Application.OpenURL(urlInfo.Value); });
                 }
 
                 // This phrase in the text opens the support contact from the server config.
@@ -68,10 +68,10 @@ public class PrivacyMono : MonoBehaviour
             }
             // Texts are only shown once DownloadText has filled them; if the panel starts earlier,
             // labels keep their existing text.
-            if (str1 != null && str2 != null)
+            if (privacyStr1 != null && privacyStr2 != null)
             {
-                label1.text = isUserAgreement ? userAgreenebtStr1 : str1;
-                label2.text = isUserAgreement ? userAgreenebtStr2 : str2;
+                label1.text = isUserAgreement ? userAgreementStr1 : privacyStr1;
+                label2.text = isUserAgreement ? userAgreementStr2 : privacyStr2;
                 CustomUITools.FixTextHeight(label1);
                 CustomUITools.FixTextHeight(label2);
                 // Reset before fitting the content so the scroll area is sized from a known
@@ -104,11 +104,11 @@ public class PrivacyMono : MonoBehaviour
     /// </summary>
     public bool isUserAgreement;
 
-    private static string str1;
-    private static string str2;
+    private static string privacyStr1;
+    private static string privacyStr2;
 
-    private static string userAgreenebtStr1;
-    private static string userAgreenebtStr2;
+    private static string userAgreementStr1;
+    private static string userAgreementStr2;
 
     public static ServerConfig config;
 
@@ -131,22 +131,22 @@ public class PrivacyMono : MonoBehaviour
             request = UnityWebRequest.Get(config.privacy1);
             d = request.downloadHandler;
             await request.SendWebRequest();
-            str1 = d.text;
+            privacyStr1 = d.text;
             request.Dispose();
             request = UnityWebRequest.Get(config.privacy2);
             d = request.downloadHandler;
             await request.SendWebRequest();
-            str2 = d.text;
+            privacyStr2 = d.text;
             request.Dispose();
             request = UnityWebRequest.Get(config.userUrl1);
             d = request.downloadHandler;
             await request.SendWebRequest();
-            userAgreenebtStr1 = d.text;
+            userAgreementStr1 = d.text;
             request.Dispose();
             request = UnityWebRequest.Get(config.userUrl2);
             d = request.downloadHandler;
             await request.SendWebRequest();
-            userAgreenebtStr2 = d.text;
+            userAgreementStr2 = d.text;
             request.Dispose();
         });
     }

@@ -41,7 +41,7 @@ public class ResManager : SingletonMono<ResManager>
         {
             // The cached AutoRelease handles belong to the package destroyed here, so later loads
             // load again from the new package.
-            _aotuReleaseDict.Clear();
+            _autoReleaseDict.Clear();
             YooAssets.DestroyPackage(ResDefine.DefaultPackage);
             YooAssets.Destroy();
         }
@@ -104,7 +104,7 @@ public class ResManager : SingletonMono<ResManager>
     #endregion
 
     #region 加载资源
-    private Dictionary<string, AssetOperationHandle> _aotuReleaseDict = new Dictionary<string, AssetOperationHandle>();
+    private Dictionary<string, AssetOperationHandle> _autoReleaseDict = new Dictionary<string, AssetOperationHandle>();
 
     /// <summary>
     /// With isAutoRelease, a path is loaded once and its handle is reused by later calls, even when
@@ -115,14 +115,14 @@ public class ResManager : SingletonMono<ResManager>
         if (isAutoRelease)
         {
             AssetOperationHandle handle;
-            if (!_aotuReleaseDict.ContainsKey(path))
+            if (!_autoReleaseDict.ContainsKey(path))
             {
                 handle = _defaultPackage.LoadAssetAsync<T>(path);
-                _aotuReleaseDict.Add(path, handle);
+                _autoReleaseDict.Add(path, handle);
             }
             else
             {
-                handle = _aotuReleaseDict[path];
+                handle = _autoReleaseDict[path];
             }
             return handle;
         }
@@ -137,14 +137,14 @@ public class ResManager : SingletonMono<ResManager>
         if (isAutoRelease)
         {
             AssetOperationHandle handle;
-            if (!_aotuReleaseDict.ContainsKey(path))
+            if (!_autoReleaseDict.ContainsKey(path))
             {
                 handle = _defaultPackage.LoadAssetSync<T>(path);
-                _aotuReleaseDict.Add(path, handle);
+                _autoReleaseDict.Add(path, handle);
             }
             else
             {
-                handle = _aotuReleaseDict[path];
+                handle = _autoReleaseDict[path];
             }
             return handle;
         }
@@ -243,13 +243,13 @@ public class ResManager : SingletonMono<ResManager>
     /// </summary>
     public void ReleaseRes(string path)
     {
-        if (!_aotuReleaseDict.ContainsKey(path))
+        if (!_autoReleaseDict.ContainsKey(path))
         {
             LLog.LogRed("尝试释放的资源不存在." + path);
             return;
         }
-        _aotuReleaseDict[path].Dispose();
-        _aotuReleaseDict.Remove(path);
+        _autoReleaseDict[path].Dispose();
+        _autoReleaseDict.Remove(path);
     }
 
     #endregion

@@ -72,8 +72,8 @@ public class VersionUpdateMono : MonoBehaviour
     private void Awake()
     {
         Instance = this;
-        // This placeholder "1" is shown until the Finish state replaces it with the full version.
-        UpdateVersion(1.ToString());
+        // The program version is shown until the Finish state replaces it with the full version.
+        UpdateVersion(VersionInfo.programVersion.ToString());
     }
 
     /// <summary>
@@ -82,41 +82,41 @@ public class VersionUpdateMono : MonoBehaviour
     /// </summary>
     private void UpdateVersion(string versionStr)
     {
-        var sdKconfigSo = SDKConfigSO.GetSO();
+        var sdkSO = SDKConfigSO.GetSO();
         versionStr += "_";
 
         string tempStr = null;
-        quDaoStr.TryGetValue(sdKconfigSo.quDaoType, out tempStr);
+        quDaoStr.TryGetValue(sdkSO.quDaoType, out tempStr);
         if (string.IsNullOrEmpty(tempStr))
         {
-            tempStr = ((int)sdKconfigSo.quDaoType).ToString();
+            tempStr = ((int)sdkSO.quDaoType).ToString();
         }
 
         versionStr += tempStr;
         
         tempStr = null;
-        modeStr.TryGetValue(sdKconfigSo.mode, out tempStr);
+        modeStr.TryGetValue(sdkSO.mode, out tempStr);
         if (string.IsNullOrEmpty(tempStr))
         {
-            tempStr = ((int)sdKconfigSo.mode).ToString();
+            tempStr = ((int)sdkSO.mode).ToString();
         }
         
         versionStr += tempStr;
         
         tempStr = null;
-        runModeStr.TryGetValue(sdKconfigSo.runMode, out tempStr);
+        runModeStr.TryGetValue(sdkSO.runMode, out tempStr);
         if (string.IsNullOrEmpty(tempStr))
         {
-            tempStr = ((int)sdKconfigSo.runMode).ToString();
+            tempStr = ((int)sdkSO.runMode).ToString();
         }
         
         versionStr += tempStr;
 
         tempStr = null;
-        versionStrDict.TryGetValue(sdKconfigSo.specialVersion, out tempStr);
+        versionStrDict.TryGetValue(sdkSO.specialVersion, out tempStr);
         if (string.IsNullOrEmpty(tempStr))
         {
-            tempStr = ((int)sdKconfigSo.specialVersion).ToString();
+            tempStr = ((int)sdkSO.specialVersion).ToString();
         }
 
         versionStr += tempStr;
@@ -210,7 +210,7 @@ public class VersionUpdateMono : MonoBehaviour
     {
         // Only the part before the first dot is compared. For example, "1.4.2" passes and "2.0.0"
         // prompts a reinstall.
-        var isVersionCorrect = int.Parse(version.Split('.')[0]) == 1;
+        var isVersionCorrect = int.Parse(version.Split('.')[0]) == VersionInfo.programVersion;
         if (!isVersionCorrect)
         {
             errorCallback?.Invoke("请下载最新版本再进入游戏","确认",QuitAndDownloadNew);
@@ -228,8 +228,8 @@ public class VersionUpdateMono : MonoBehaviour
     /// </summary>
     private IEnumerator GetGeneralConfig()
     {
-        SDKConfigSO sdKconfigSo = SDKConfigSO.GetSO();
-        using var webReq = UnityWebRequest.Get(sdKconfigSo.generalConfigUrl);
+        SDKConfigSO sdkSO = SDKConfigSO.GetSO();
+        using var webReq = UnityWebRequest.Get(sdkSO.generalConfigUrl);
         var down = webReq.downloadHandler;
         yield return webReq.SendWebRequest();
         // A failed request opens no page but still quits.
@@ -240,13 +240,13 @@ public class VersionUpdateMono : MonoBehaviour
         }
         var generalJsonConfig = JsonUtility.FromJson<GeneralJsonConfig>( down.text);
        
-        switch (sdKconfigSo.mode)
+        switch (sdkSO.mode)
         {
             // Debug mode opens no page but still quits below.
             case SDKManagerUrlMode.Debug:
                 break;
             case SDKManagerUrlMode.Release:
-                switch (sdKconfigSo.quDaoType)
+                switch (sdkSO.quDaoType)
                 {
                     case QuDaoType.Official:
                         Application.OpenURL(generalJsonConfig.officialApkDownload);

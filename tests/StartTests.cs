@@ -20,7 +20,7 @@ public class StartTests : IDisposable
     private readonly SDKConfigSO _so;
     private readonly HotUpdate.RUN_MODE _runMode;
     private readonly string _releaseUrl;
-    private static readonly string[] PrivacyTexts = { "str1", "str2", "userAgreenebtStr1", "userAgreenebtStr2" };
+    private static readonly string[] PrivacyTexts = { "privacyStr1", "privacyStr2", "userAgreementStr1", "userAgreementStr2" };
 
     public StartTests()
     {
