@@ -39,7 +39,7 @@ public class CircleGuide : GuideBase
         }
     }
 
-    public void TweenGuid(Canvas canvas,RectTransform target, float endRadius,float duration)
+    public void TweenGuide(Canvas canvas,RectTransform target, float endRadius,float duration)
     {
         Guide(canvas,target,TranslateType.Direct,1);
         transform.DOKill();

@@ -165,15 +165,15 @@ public static class CustomUITools
         Bounds bounds = new Bounds();
         // Each child's pivot position in parent space is recorded before steps 2 and 3 move and
         // resize the parent. Step 4 restores children from these values.
-        List<Vector2> childrenWorldBottomLeftPos = new List<Vector2>();
+        List<Vector2> childrenPivotPos = new List<Vector2>();
         for (int i = 0; i < childCount; i++)
         {
             // Every direct child must be a RectTransform. Otherwise the cast gives null.
             RectTransform childTrans = trans.GetChild(i) as RectTransform;
             Bounds relativeBounds = CalculateRelativeRectTransformBounds(trans, childTrans);
-            var worldPos = GetPivotXYOfRect(childTrans.pivot, childTrans.rect);
-            var worldPosTrans = ChildLocalToParentLocal(childTrans, new Vector3(worldPos.x, worldPos.y, 0f));
-            childrenWorldBottomLeftPos.Add(new Vector2(worldPosTrans.x, worldPosTrans.y));
+            var pivotPos = GetPivotXYOfRect(childTrans.pivot, childTrans.rect);
+            var pivotPosInParent = ChildLocalToParentLocal(childTrans, new Vector3(pivotPos.x, pivotPos.y, 0f));
+            childrenPivotPos.Add(new Vector2(pivotPosInParent.x, pivotPosInParent.y));
             if (childTrans.gameObject.activeSelf)
             {
                 // The first non-empty box replaces the default one. Encapsulating into the default
@@ -194,10 +194,10 @@ public static class CustomUITools
 
         // 第二步，把自己的像素坐标挪到中心，和子节点边框的中心点重合
         var pivotRectCenter = GetPivotXYOfBounds(trans.pivot, bounds);
-        var transPivotWorld = GetPivotXYOfRect(trans.pivot, trans.rect);
+        var transPivotPos = GetPivotXYOfRect(trans.pivot, trans.rect);
         // Shifts the parent so its pivot sits at the same relative point of the children's box,
         // e.g. the centre for pivot 0.5.
-        var needMove = (pivotRectCenter - transPivotWorld);
+        var needMove = (pivotRectCenter - transPivotPos);
         trans.anchoredPosition = trans.anchoredPosition + needMove;
 
         //-----------------------------------------------------------------------
@@ -218,10 +218,10 @@ public static class CustomUITools
             pivotRect.min = GetPivotXYOfBounds(childTrans.anchorMin, bounds);
             pivotRect.max = GetPivotXYOfBounds(childTrans.anchorMax, bounds);
             var childPivotPos = GetPivotXYOfRect(childTrans.pivot, pivotRect);
-            var currentWorldPos = childrenWorldBottomLeftPos[i];
+            var recordedPivotPos = childrenPivotPos[i];
             // Subtracting the point where anchoredPosition zero lands puts each child back at the
             // position recorded in step 1.
-            var setPosInBounds = currentWorldPos - childPivotPos;
+            var setPosInBounds = recordedPivotPos - childPivotPos;
             childTrans.anchoredPosition = setPosInBounds;
         }
 
@@ -236,10 +236,9 @@ public static class CustomUITools
     /// <param name="text"></param>
     public static float FixTextHeight(Text text)
     {
-        var horFitter = text.rectTransform;
         // preferredHeight wraps at the current width, so set the width before calling this.
         var pHeight = text.preferredHeight;
-        horFitter.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, pHeight);
+        text.rectTransform.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, pHeight);
         return pHeight;
     }
 
@@ -248,10 +247,9 @@ public static class CustomUITools
     /// </summary>
     public static float FixTextWidth(Text text)
     {
-        var horFitter = text.rectTransform;
         // preferredWidth is measured without wrapping, so this gives the one-line width.
         var pWidth = text.preferredWidth;
-        horFitter.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, pWidth);
+        text.rectTransform.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, pWidth);
         return pWidth;
     }
     

@@ -49,16 +49,16 @@ public class SVTweenObj : MonoBehaviour
         if (_coroutine != null)
         {
             StopCoroutine(_coroutine);
-            var items = GetComponentsInChildren<LoopGridViewItem>(true);
-            foreach (var t in items)
+            var gridItems = GetComponentsInChildren<LoopGridViewItem>(true);
+            foreach (var t in gridItems)
             {
                 t.CachedRectTransform.DOKill(true);
                 // Shown items that the coroutine has hidden come back, also when it stops in its first frame.
                 if (_gridView.GetShownItemByItemIndex(t.ItemIndex) == t)
                     t.gameObject.SetActive(true);
             }
-            var items2 = GetComponentsInChildren<LoopListViewItem2>(true);
-            foreach (var t in items2)
+            var listItems = GetComponentsInChildren<LoopListViewItem2>(true);
+            foreach (var t in listItems)
             {
                 t.CachedRectTransform.DOKill(true);
                 if (_listView.GetShownItemByItemIndex(t.ItemIndex) == t)

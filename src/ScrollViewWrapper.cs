@@ -42,16 +42,16 @@ public class ScrollViewWrapper : MonoBehaviour
         switch (scrollViewWrapperType)
         {
             case ScrollViewWrapperType.List:
-                var temp = transform.AddMissingComponent<LoopListView2>();
-                _scrollViewWrapper = new ListViewWrapper(transform.AddMissingComponent<LoopListView2>());
+                var listView = transform.AddMissingComponent<LoopListView2>();
+                _scrollViewWrapper = new ListViewWrapper(listView);
                 // Items are created on demand through OnItemShowList, so _count must be set before
                 // the view asks for indices.
-                temp.InitListView(20, OnItemShowList);
+                listView.InitListView(20, OnItemShowList);
                 break;
             case ScrollViewWrapperType.Grid:
-                var temp2 = transform.AddMissingComponent<LoopGridView>();
-                _scrollViewWrapper = new GridViewWrapper(temp2);
-                temp2.InitGridView(20, OnItemShowGrid);
+                var gridView = transform.AddMissingComponent<LoopGridView>();
+                _scrollViewWrapper = new GridViewWrapper(gridView);
+                gridView.InitGridView(20, OnItemShowGrid);
                 break;
         }
 

@@ -18,7 +18,7 @@ public class SimpleTweenA2B : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        (transform as RectTransform).localPosition = from;
+        transform.localPosition = from;
 
         tween = transform.DOLocalMove(to, this.duration).SetLoops(-1, LoopType.Yoyo);
     }

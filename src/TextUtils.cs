@@ -13,17 +13,17 @@ public class TextUtils
 		return Encoding.UTF8.GetBytes(str);
 	}
 
-	public static string MD5(byte[] emailBytes)
+	public static string MD5(byte[] bytes)
 	{
 		// Null or empty input returns "" rather than a hash of empty data.
-		if (emailBytes == null || emailBytes.Length == 0)
+		if (bytes == null || bytes.Length == 0)
 		{
 			return "";
 		}
 
 		using System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider();
 
-		byte[] buffer = md5.ComputeHash(emailBytes);
+		byte[] buffer = md5.ComputeHash(bytes);
 		StringBuilder stringBuilder = new StringBuilder();
 		for (int i = 0; i < buffer.Length; i++)
 		{

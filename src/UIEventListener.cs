@@ -33,7 +33,7 @@ public class UIEventListener : MonoBehaviour, IPointerEnterHandler, IPointerExit
 
             var defaultColors = button.colors;
             
-            defaultColors.pressedColor = new Color(0.5f,0.5f,0.5f,1);
+            defaultColors.pressedColor = Color.gray;
             
             button.colors = defaultColors;
         }

@@ -129,7 +129,7 @@ public class TweenTests : IDisposable
     }
 
     [Fact]
-    public void CircleGuide_RadiusFromTheTargetRect_ShrinksInTweenGuid()
+    public void CircleGuide_RadiusFromTheTargetRect_ShrinksInTweenGuide()
     {
         var canvasGo = new GameObject("Canvas", typeof(RectTransform));
         var canvas = canvasGo.AddComponent<Canvas>();
@@ -155,7 +155,7 @@ public class TweenTests : IDisposable
         Player.Step(20);
         Assert.Equal(50f, material.GetFloat("_Slider"), 3);
 
-        guide.TweenGuid(canvas, target, 30f, 0.5f);
+        guide.TweenGuide(canvas, target, 30f, 0.5f);
         Assert.Equal(1200f, material.GetFloat("_Slider"));
         Player.Step(15);
         Assert.InRange(material.GetFloat("_Slider"), 31f, 1199f);

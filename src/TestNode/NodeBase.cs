@@ -34,7 +34,7 @@ namespace TestNode
         /// True only when every and-condition is active and at least one or-condition is. An empty
         /// or-list therefore always yields false.
         /// </summary>
-        public bool IsSatisify()
+        public bool IsSatisfy()
         {
             var res = true;
             foreach (NodeDataBase node in data.andConditions)

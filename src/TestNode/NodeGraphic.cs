@@ -58,14 +58,14 @@ namespace TestNode
         {
             Vector2 tempPos = new Vector2(pos.x, 0);
             //每层的间距
-            float offsetX = node.transform.GetRectTransformHeight();
+            float offsetY = node.transform.GetRectTransformHeight();
             int num = node.data.childrenNodes.Count;//子节点的数量
             Debug.Log(num);
-            float extra = num % 2 == 0 ? -offsetX / 2 : offsetX / 2;
-            tempPos.y = (offsetX * (num / 2)) + extra;//从最小的那个开始算，需要上面有多少个节点，然后给上偏移
+            float extra = num % 2 == 0 ? -offsetY / 2 : offsetY / 2;
+            tempPos.y = (offsetY * (num / 2)) + extra;//从最小的那个开始算，需要上面有多少个节点，然后给上偏移
             foreach (NodeBase child in node.data.childrenNodes.ConvertAll(childData => childData.node))
             {
-                tempPos.y -= offsetX;//每次减去间隔
+                tempPos.y -= offsetY;//每次减去间隔
                 child.GetComponent<RectTransform>().anchoredPosition = tempPos;
                 RefreshPos(child, tempPos);
             }
