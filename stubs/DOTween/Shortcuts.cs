@@ -20,7 +20,7 @@ namespace DG.Tweening
         {
             var r = current;
             for (int i = 0; i < 4; i++)
-                if (axis == AxisConstraint.None || ((int)axis & (2 << i)) != 0) r[i] = Snap(a[i] + (b[i] - a[i]) * t, snap);
+                if (axis == AxisConstraint.None || ((int)axis & ((int)AxisConstraint.X << i)) != 0) r[i] = Snap(a[i] + (b[i] - a[i]) * t, snap);
             return r;
         }
 

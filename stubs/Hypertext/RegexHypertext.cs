@@ -47,9 +47,7 @@ namespace Hypertext
                     var label = go.AddComponent<Text>();
                     label.text = match.Value;
                     label.color = entry.color;
-                    var callback = entry.callback;
-                    var value = match.Value;
-                    go.AddComponent<HypertextLink>().onClick = () => callback(value);
+                    go.AddComponent<HypertextLink>().onClick = () => entry.callback(match.Value);
                     _links.Add(go);
                 }
             }

@@ -563,11 +563,11 @@ public class iTween : MonoBehaviour
     {
         if (path.Length == 1) return path[0];
         int n = path.Length, sections = n - 1;
-        Vector3 First(int i) => i < 0 ? path[0] + (path[0] - path[1]) : i >= n ? path[n - 1] + (path[n - 1] - path[n - 2]) : path[i];
+        Vector3 ControlPoint(int i) => i < 0 ? path[0] + (path[0] - path[1]) : i >= n ? path[n - 1] + (path[n - 1] - path[n - 2]) : path[i];
         percent = Mathf.Clamp01(percent);
         int s = Mathf.Min(Mathf.FloorToInt(percent * sections), sections - 1);
         float u = percent * sections - s;
-        Vector3 a = First(s - 1), b = First(s), c = First(s + 1), d = First(s + 2);
+        Vector3 a = ControlPoint(s - 1), b = ControlPoint(s), c = ControlPoint(s + 1), d = ControlPoint(s + 2);
         return 0.5f * ((-a + 3f * b - 3f * c + d) * (u * u * u) + (2f * a - 5f * b + 4f * c - d) * (u * u) + (c - a) * u + 2f * b);
     }
 
