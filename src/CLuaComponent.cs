@@ -37,7 +37,6 @@ public class CLuaComponent
         _funcOnEnable = _table.Get<LuaComponentDelegate>("OnEnable");
         _funcOnDisable = _table.Get<LuaComponentDelegate>("OnDisable");
         _funcOnDestroy = _table.Get<LuaComponentDelegate>("OnDestroy");
-        return;
     }
     public void Awake()
     {

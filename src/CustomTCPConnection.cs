@@ -24,10 +24,9 @@ public class CustomTCPConnection : ClientTcpSocket
     {
         try
         {
-            var streamTcp = TcpClient.GetStream();
             // Copies the stream with ToArray; Length is cast to int, so streams over 2 GB cannot
             // be sent.
-            streamTcp.BeginWrite(stream.ToArray(), 0, (int)stream.Length, this.SendStreamCallback, null);
+            TcpClient.GetStream().BeginWrite(stream.ToArray(), 0, (int)stream.Length, this.SendStreamCallback, null);
         }
         catch (Exception e)
         {
@@ -40,8 +39,7 @@ public class CustomTCPConnection : ClientTcpSocket
         try
         {
             ar.AsyncWaitHandle.Close();
-            var strem = TcpClient.GetStream();
-            strem.EndWrite(ar);
+            TcpClient.GetStream().EndWrite(ar);
         }
         catch (Exception e)
         {
@@ -57,7 +55,7 @@ public class CustomTCPConnection : ClientTcpSocket
     {
         try
         {
-            // Ten bytes is the header: 4-byte size, 4-byte protocol id, 2-byte field; size counts
+            // Ten bytes is the header: 4-byte size, 4-byte sequence, 2-byte protocol id; size counts
             // the bytes after itself, so the body is size - 6 (size 16 gives a 10-byte body).
             while (buffer.Index >= 10)
             {
@@ -68,11 +66,11 @@ public class CustomTCPConnection : ClientTcpSocket
                 {
                     return;
                 }
-                var dataArr = buffer.ReadFromHead(4);
-                int proId = (int)BlockBuffer<byte>.Read4Byte(buffer.ReadFromHead(4));
-                var m_heroID = BlockBuffer<byte>.Read2Byte(buffer.ReadFromHead(2));
+                buffer.ReadFromHead(4);
+                int serverNo = (int)BlockBuffer<byte>.Read4Byte(buffer.ReadFromHead(4));
+                var protoID = BlockBuffer<byte>.Read2Byte(buffer.ReadFromHead(2));
                 var stream = BlockBuffer<byte>.Read2Stream(buffer.ReadFromHead(size - 6), size - 6);
-                if (onReceiveMessage != null) onReceiveMessage(proId, m_heroID, stream);
+                if (onReceiveMessage != null) onReceiveMessage(serverNo, protoID, stream);
             }
         }
         catch (Exception e)

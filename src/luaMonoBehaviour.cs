@@ -20,7 +20,7 @@ public class luaMonoBehaviour : MonoBehaviour
         SpecialUnityEventBase2 specialUEvent = this.GetComponent<SpecialUnityEventBase2>();
         if (specialUEvent != null)
         {
-            specialUEvent.luaSelf = (luaMonoBehaviour)this;
+            specialUEvent.luaSelf = this;
             specialUEvent.reinitEnv();
         }
         else

@@ -73,7 +73,7 @@ namespace network.protobuf
         {
             // The buffer is taken from the connection, so packing and sending use that
             // connection's send buffer.
-            var data = ((TcpConnection)TcpConnection).NewBuf();
+            var data = TcpConnection.NewBuf();
             // msgBody must be an IMessage, or the cast throws. From Lua, that throw surfaces as a
             // Lua error.
             PackGen.pack(protoId, (IMessage)msgBody, data);

@@ -155,7 +155,7 @@ namespace network.protobuf
                 throw new Exception("Message Length is too large");
             }
             this._clientNo++;
-            return new MsgSaving((ProtoID)protoType, mem, this._clientNo);
+            return new MsgSaving(protoType, mem, this._clientNo);
         }
 
         /// <summary>
@@ -262,12 +262,12 @@ namespace network.protobuf
             System.IO.MemoryStream data = new System.IO.MemoryStream();
 
             {
-                byte[] byte2 = BitConverter.GetBytes((int)_stream.Length + 2 + 4);
+                byte[] lengthBytes = BitConverter.GetBytes((int)_stream.Length + 2 + 4);
                 // BitConverter yields host byte order, and writing index 3 down to 0 gives
                 // big-endian on a little-endian host.
                 for (int i = 3; i >= 0; i--)
                 {
-                    data.WriteByte(byte2[i]);
+                    data.WriteByte(lengthBytes[i]);
                 }
 
                 // Only the low 4 bytes of the 64-bit counter are sent, so the wire value wraps
