@@ -20,9 +20,9 @@ namespace XLua.CSObjectWrap
             Utils.BeginObjectRegister(type, L, translator, 0, 1, 1, 1, -1);
 
             // Slot -3 is the method table, -2 the getter table and -1 the setter table.
-            Utils.RegisterFunc(L, -3, "loadLuaScript", new LuaCSFunction(_m_loadLuaScript));
-            Utils.RegisterFunc(L, -2, "bindScript", new LuaCSFunction(_g_get_bindScript));
-            Utils.RegisterFunc(L, -1, "bindScript", new LuaCSFunction(_s_set_bindScript));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "loadLuaScript", new LuaCSFunction(_m_loadLuaScript));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "bindScript", new LuaCSFunction(_g_get_bindScript));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "bindScript", new LuaCSFunction(_s_set_bindScript));
 
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
 

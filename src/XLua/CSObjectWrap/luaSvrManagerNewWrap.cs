@@ -17,18 +17,18 @@ namespace XLua.CSObjectWrap
             Type type = typeof(global::luaSvrManagerNew);
             Utils.BeginObjectRegister(type, L, translator, 0, 1, 3, 1, -1);
 
-            Utils.RegisterFunc(L, -3, "DoLuaLoginLogic", new LuaCSFunction(_m_DoLuaLoginLogic));
-            Utils.RegisterFunc(L, -2, "IsLoaded", new LuaCSFunction(_g_get_IsLoaded));
-            Utils.RegisterFunc(L, -2, "LuaEnv", new LuaCSFunction(_g_get_LuaEnv));
-            Utils.RegisterFunc(L, -2, "LuaProtoDefTbl", new LuaCSFunction(_g_get_LuaProtoDefTbl));
-            Utils.RegisterFunc(L, -1, "IsLoaded", new LuaCSFunction(_s_set_IsLoaded));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "DoLuaLoginLogic", new LuaCSFunction(_m_DoLuaLoginLogic));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "IsLoaded", new LuaCSFunction(_g_get_IsLoaded));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "LuaEnv", new LuaCSFunction(_g_get_LuaEnv));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "LuaProtoDefTbl", new LuaCSFunction(_g_get_LuaProtoDefTbl));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "IsLoaded", new LuaCSFunction(_s_set_IsLoaded));
 
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
 
             // The static side has getInstance, an Instance getter and no setters.
             Utils.BeginClassRegister(type, L, new LuaCSFunction(__CreateInstance), 2, 1, 0);
-            Utils.RegisterFunc(L, -4, "getInstance", new LuaCSFunction(_m_getInstance_xlua_st_));
-            Utils.RegisterFunc(L, -2, "Instance", new LuaCSFunction(_g_get_Instance));
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "getInstance", new LuaCSFunction(_m_getInstance_xlua_st_));
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "Instance", new LuaCSFunction(_g_get_Instance));
             Utils.EndClassRegister(type, L, translator);
         }
 

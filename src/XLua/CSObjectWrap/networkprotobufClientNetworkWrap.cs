@@ -17,29 +17,29 @@ namespace XLua.CSObjectWrap
             Type type = typeof(network.protobuf.ClientNetwork);
             Utils.BeginObjectRegister(type, L, translator, 0, 6, 4, 3, -1);
 
-            Utils.RegisterFunc(L, -3, "Init", new LuaCSFunction(_m_Init));
-            Utils.RegisterFunc(L, -3, "Connect", new LuaCSFunction(_m_Connect));
-            Utils.RegisterFunc(L, -3, "IsConnected", new LuaCSFunction(_m_IsConnected));
-            Utils.RegisterFunc(L, -3, "HeartBeat", new LuaCSFunction(_m_HeartBeat));
-            Utils.RegisterFunc(L, -3, "SendFromCS", new LuaCSFunction(_m_SendFromCS));
-            Utils.RegisterFunc(L, -3, "CloseSocket", new LuaCSFunction(_m_CloseSocket));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", new LuaCSFunction(_m_Init));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "Connect", new LuaCSFunction(_m_Connect));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "IsConnected", new LuaCSFunction(_m_IsConnected));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "HeartBeat", new LuaCSFunction(_m_HeartBeat));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "SendFromCS", new LuaCSFunction(_m_SendFromCS));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "CloseSocket", new LuaCSFunction(_m_CloseSocket));
 
-            Utils.RegisterFunc(L, -2, "TcpConnection", new LuaCSFunction(_g_get_TcpConnection));
-            Utils.RegisterFunc(L, -2, "socketConnectCallback", new LuaCSFunction(_g_get_socketConnectCallback));
-            Utils.RegisterFunc(L, -2, "socketDisconnectCallback", new LuaCSFunction(_g_get_socketDisconnectCallback));
-            Utils.RegisterFunc(L, -2, "onException", new LuaCSFunction(_g_get_onException));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "TcpConnection", new LuaCSFunction(_g_get_TcpConnection));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "socketConnectCallback", new LuaCSFunction(_g_get_socketConnectCallback));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "socketDisconnectCallback", new LuaCSFunction(_g_get_socketDisconnectCallback));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "onException", new LuaCSFunction(_g_get_onException));
 
-            Utils.RegisterFunc(L, -1, "socketConnectCallback", new LuaCSFunction(_s_set_socketConnectCallback));
-            Utils.RegisterFunc(L, -1, "socketDisconnectCallback", new LuaCSFunction(_s_set_socketDisconnectCallback));
-            Utils.RegisterFunc(L, -1, "onException", new LuaCSFunction(_s_set_onException));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "socketConnectCallback", new LuaCSFunction(_s_set_socketConnectCallback));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "socketDisconnectCallback", new LuaCSFunction(_s_set_socketDisconnectCallback));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "onException", new LuaCSFunction(_s_set_onException));
 
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
 
             // The static side has the Instance getter plus a getter and setter for _bLoginOut.
             Utils.BeginClassRegister(type, L, new LuaCSFunction(__CreateInstance), 1, 2, 1);
-            Utils.RegisterFunc(L, -2, "Instance", new LuaCSFunction(_g_get_Instance));
-            Utils.RegisterFunc(L, -2, "_bLoginOut", new LuaCSFunction(_g_get__bLoginOut));
-            Utils.RegisterFunc(L, -1, "_bLoginOut", new LuaCSFunction(_s_set__bLoginOut));
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "Instance", new LuaCSFunction(_g_get_Instance));
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "_bLoginOut", new LuaCSFunction(_g_get__bLoginOut));
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "_bLoginOut", new LuaCSFunction(_s_set__bLoginOut));
             Utils.EndClassRegister(type, L, translator);
         }
 

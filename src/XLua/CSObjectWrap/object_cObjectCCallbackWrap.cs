@@ -17,18 +17,18 @@ namespace XLua.CSObjectWrap
             Type type = typeof(object_c.ObjectCCallback);
             Utils.BeginObjectRegister(type, L, translator, 0, 1, 1, 1, -1);
 
-            Utils.RegisterFunc(L, -3, "BuyItem_AppStore_Callback", new LuaCSFunction(_m_BuyItem_AppStore_Callback));
-            Utils.RegisterFunc(L, -2, "_payCallBack", new LuaCSFunction(_g_get__payCallBack));
-            Utils.RegisterFunc(L, -1, "_payCallBack", new LuaCSFunction(_s_set__payCallBack));
+            Utils.RegisterFunc(L, Utils.METHOD_IDX, "BuyItem_AppStore_Callback", new LuaCSFunction(_m_BuyItem_AppStore_Callback));
+            Utils.RegisterFunc(L, Utils.GETTER_IDX, "_payCallBack", new LuaCSFunction(_g_get__payCallBack));
+            Utils.RegisterFunc(L, Utils.SETTER_IDX, "_payCallBack", new LuaCSFunction(_s_set__payCallBack));
 
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
 
             // The static side has 2 getters and 2 setters for the device identifiers.
             Utils.BeginClassRegister(type, L, new LuaCSFunction(__CreateInstance), 1, 2, 2);
-            Utils.RegisterFunc(L, -2, "_deviceUUID", new LuaCSFunction(_g_get__deviceUUID));
-            Utils.RegisterFunc(L, -2, "_IDFA", new LuaCSFunction(_g_get__IDFA));
-            Utils.RegisterFunc(L, -1, "_deviceUUID", new LuaCSFunction(_s_set__deviceUUID));
-            Utils.RegisterFunc(L, -1, "_IDFA", new LuaCSFunction(_s_set__IDFA));
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "_deviceUUID", new LuaCSFunction(_g_get__deviceUUID));
+            Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, "_IDFA", new LuaCSFunction(_g_get__IDFA));
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "_deviceUUID", new LuaCSFunction(_s_set__deviceUUID));
+            Utils.RegisterFunc(L, Utils.CLS_SETTER_IDX, "_IDFA", new LuaCSFunction(_s_set__IDFA));
             Utils.EndClassRegister(type, L, translator);
         }
 
