@@ -28,7 +28,7 @@ public class luaMonoBehaviour : MonoBehaviour
             // The chunk runs require inside xpcall, so a missing or failing module is printed
             // instead of thrown. It is also printed if the module returns nil.
             object[] results = luaSvrManagerNew.Instance.LuaEnv.DoString(
-                "return function(obj, script) local valNil, val = xpcall(function() require(script)(obj) end, ERR_HANDLER); if not valNil then print('do local lua file err: ', val) end end");
+                "return function(obj, script) local ok, err = xpcall(function() require(script)(obj) end, ERR_HANDLER); if not ok then print('do local lua file err: ', err) end end");
             LuaFunction bindFunc = (results != null && results.Length > 0) ? results[0] as LuaFunction : null;
             if (bindFunc != null)
             {

@@ -49,7 +49,7 @@ namespace XLua
 
     public class ObjectTranslator
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy;
+        private const BindingFlags PublicAny = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy;
 
         internal readonly LuaEnv luaEnv;
         internal readonly LuaHelper helper = new LuaHelper();
@@ -307,7 +307,7 @@ namespace XLua
             int reference;
             if (!methodRefs.TryGetValue(key, out reference))
             {
-                List<MethodBase> methods = type.GetMethods(onObject ? BindingFlags.Public | BindingFlags.Instance : Any)
+                List<MethodBase> methods = type.GetMethods(onObject ? BindingFlags.Public | BindingFlags.Instance : PublicAny)
                     .Where(m => m.Name == name && !m.ContainsGenericParameters).Cast<MethodBase>().ToList();
                 for (Type t = type; onObject && t != null; t = t.BaseType)
                 {

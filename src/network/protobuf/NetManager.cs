@@ -89,16 +89,16 @@ namespace network.protobuf
             MsgCallManager.addMsgObj((ProtoID)protoID, stream);
         }
 
-        private void OnSocketConnect(bool success, string errMesssage = null)
+        private void OnSocketConnect(bool success, string errMessage = null)
         {
             // Set synchronously so IsConnected already holds the result when the main-thread
             // callback runs.
             _isConnect = success;
             async UniTask connectAsync()
             {
-                Debug.Log($"OnSocketConnectsocket连接回调。。。。{success}   {errMesssage}");
+                Debug.Log($"OnSocketConnectsocket连接回调。。。。{success}   {errMessage}");
                 await UniTask.SwitchToMainThread();
-                socketConnectCallback?.Invoke(success, errMesssage);
+                socketConnectCallback?.Invoke(success, errMessage);
             }
             UniTask.Create(connectAsync);
         }
